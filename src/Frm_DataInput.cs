@@ -61,7 +61,7 @@ namespace PostAccountManagement
                 {
                     // The column is hidden when transfer fees are not computed.
                     // TotalCompute_After20140910 then leaves the fee at 0.
-                    this.dataGV_DataInput.Columns["columnTransferFee"].Visible = false;
+                    this.dataGV_DataInput.Columns["ColumnTransferFee"].Visible = false;
                 }
                 //更改目的地显示
                 if (Cls_Common.strExpressCompany != "圆通" && Cls_Common.strExpressCompany != "中通" && Cls_Common.strExpressCompany != "韵达")
@@ -2190,7 +2190,7 @@ namespace PostAccountManagement
                     if (frmFitYDCustomer.lstPostNo.Contains(dataGV_DataInput.Rows[i].Cells["columnPostNo"].Value.ToString()))
                     {
                         dataGV_DataInput.Rows[i].Cells["columnCustomer"].Value = frmFitYDCustomer.strCustomer;
-                        dataGV_DataInput.Rows[i].Cells["ColumnSalesman"].Value = frmFitYDCustomer.strSalesman;
+                        dataGV_DataInput.Rows[i].Cells["columnSalesman"].Value = frmFitYDCustomer.strSalesman;
                         nCount++;
                     }
                 }
