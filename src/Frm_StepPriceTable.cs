@@ -683,7 +683,7 @@ namespace PostAccountManagement
                         // Send a batch once the accumulated text passes 40000 characters or the
                         // last grid row is reached. nCount tells the procedure how many rows the
                         // batch holds, and both are reset after each call so that no row is sent
-                        // twice.
+                        // twice; every batch starts again with the user ID and the table name.
                         if (strMsg.Length > 40000 || i == dataGV_StepPriceTableSave.Rows.Count - 1)
                         {
                             // Moving the current cell to the last row of the batch scrolls the
@@ -693,7 +693,7 @@ namespace PostAccountManagement
                             myCommand.Parameters.Add("@strMsg", MySqlDbType.Text).Value = strMsg;
                             myCommand.Parameters.Add("@nCount", MySqlDbType.Int32).Value = nCount;
                             myCommand.ExecuteNonQuery();
-                            strMsg = Cls_Common.strUserID + Cls_Common.strFlag;
+                            strMsg = Cls_Common.strUserID + Cls_Common.strFlag + tb_NewPriceTableName.Text.Trim() + Cls_Common.strFlag;
                             nCount = 0;
                         }
                     }
