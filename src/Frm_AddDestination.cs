@@ -247,7 +247,7 @@ namespace PostAccountManagement
                         // Each price table gets one new row with a first-weight standard of 1 and
                         // all four prices at 0, ready for the user to edit.
                         dataGV_PriceTable.Rows.Add(dsGetCounter.Tables[0].Rows[i]["PriceTableName"],
-                            strNewDestination, 1, 0, 0, 0, 0);
+                            strNewDestination, "1", "0", "0", "0", "0");
                     }
                 }
 
@@ -290,7 +290,7 @@ namespace PostAccountManagement
                         // The transfer-fee defaults are the same as for prices, plus an extra
                         // weight of 0 placed between the standard and the prices.
                         dataGV_TransferFee.Rows.Add(dsGetCounter.Tables[0].Rows[i]["TransferFeeName"],
-                            strNewDestination, 1, 0, 0, 0, 0, 0, dsGetCounter.Tables[0].Rows[i]["IsUsing"]);
+                            strNewDestination, "1", "0", "0", "0", "0", "0", dsGetCounter.Tables[0].Rows[i]["IsUsing"]);
                     }
                 }
 
