@@ -334,8 +334,9 @@ namespace PostAccountManagement
                     MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // Process.Start with a file path opens it in the program the system associates
-                    // with .xls.
-                    System.Diagnostics.Process.Start(newFileNamexls);
+                    // with .xls; under Mono that does not reach xdg-open, so it is called directly.
+                    if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + newFileNamexls + "\"");
+                    else System.Diagnostics.Process.Start(newFileNamexls);
                 }
             }
             catch (MySqlException MySql)
@@ -636,7 +637,8 @@ namespace PostAccountManagement
                 if (MessageBox.Show("导出文件  " + strTitle3 + ".xls  已经保存在 C:\\快递小管家导出文件\n打开文件？", "导出成功",
                     MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    System.Diagnostics.Process.Start(newFileNamexls);
+                    if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + newFileNamexls + "\"");
+                    else System.Diagnostics.Process.Start(newFileNamexls);
                 }
             }
             catch (MySqlException MySql)

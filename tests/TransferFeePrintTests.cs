@@ -33,12 +33,11 @@ namespace PostAccountManagement.Tests
         }
 
         // 导出一次，返回导出的文件（路径 c:\快递小管家导出文件\... 在 Mono 下是当前目录中的文件名）
-        static HSSFWorkbook Export(Frm_TransferFeePrint frm, string strButton, out string strFile)
+        static HSSFWorkbook Export(Frm_TransferFeePrint frm, string strButton, string strAnswer, out string strFile)
         {
             string strPrefix = "c:\\快递小管家导出文件\\演示网点中转费" + Ui.Get<DateTimePicker>(frm, "dateTP_Date").Value.ToString("yyyy-MM-dd") + "---";
             foreach (var f in Directory.GetFiles(".", strPrefix + "*.xls")) File.Delete(f);
-            // 打开文件？答 No：本机 Mono 的 Process.Start 不会调用 xdg-open（见报告）
-            var texts = Ui.Click(frm, strButton, "No");
+            var texts = Ui.Click(frm, strButton, strAnswer);
             Assert.Single(texts);
             Assert.StartsWith("导出文件  演示网点中转费", texts[0]);
             strFile = Path.GetFileName(Directory.GetFiles(".", strPrefix + "*.xls").Single());
@@ -62,12 +61,16 @@ namespace PostAccountManagement.Tests
             Assert.Equal(new[] { "719015000001", "719015000002", "719015000003" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["单号"].Value.ToString()));
 
             string strFile;
-            var sheet = Export(frm, "btn_Export_NPOI", out strFile).GetSheetAt(0);
+            var sheet = Export(frm, "btn_Export_NPOI", "Yes", out strFile).GetSheetAt(0);
             Assert.Equal("演示网点中转费2019-07-15", Text(sheet, 0, 0));
             Assert.Equal(new[] { "序号", "单号", "重量", "目的地", "中转费" }, Enumerable.Range(0, 5).Select(c => Text(sheet, 1, c)));
             Assert.Equal(new[] { "1", "719015000001", "0.8", "江苏", "2.5" }, Enumerable.Range(0, 5).Select(c => Text(sheet, 2, c)));
             Assert.Equal(new[] { "3", "719015000003", "1.5", "北京", "4.5" }, Enumerable.Range(0, 5).Select(c => Text(sheet, 4, c)));
             Assert.Equal("中转费合计： 24.00 元", Text(sheet, 5, 0));
+            // 答 Yes 时经 xdg-open 打开该文件
+            string strLog = Environment.GetEnvironmentVariable("XDG_OPEN_LOG") ?? "/tmp/xdg-open.log";
+            for (int n = 0; n < 100 && !(File.Exists(strLog) && File.ReadAllText(strLog).Contains(strFile)); n++) System.Threading.Thread.Sleep(50);
+            Assert.Contains(strFile, File.ReadAllText(strLog));
             File.Delete(strFile);
             frm.Dispose();
         }
@@ -77,7 +80,7 @@ namespace PostAccountManagement.Tests
         {
             var frm = QueryDay(25);
             string strFile;
-            var sheet = Export(frm, "btn_ExportSmall_NPOI", out strFile).GetSheetAt(0);
+            var sheet = Export(frm, "btn_ExportSmall_NPOI", "No", out strFile).GetSheetAt(0);
             File.Delete(strFile);
             Assert.Equal("演示网点中转费2019-07-25", Text(sheet, 0, 0));
             Assert.Equal(new[] { "序号", "单号", "重量", "目的地", "中转费", "", "序号", "单号", "重量", "目的地", "中转费" },
