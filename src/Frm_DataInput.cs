@@ -643,7 +643,7 @@ namespace PostAccountManagement
                             return;
                         }
                     }
-                    if (this.nSelectRowNo > 0)
+                    if (this.nSelectRowNo >= 0)
                     {
                         this.dataGV_DataInput.Rows[nSelectRowNo].Selected = false;
                     }
@@ -1192,10 +1192,8 @@ namespace PostAccountManagement
                 // next row into the same position.
                 while (i < dataGV_DataInput.Rows.Count)
                 {
-                    // Only rows whose weight cell is the empty string are removed. Imported rows
-                    // hold a decimal, so only rows whose weight cell is the empty string are
-                    // removed.
-                    if (dataGV_DataInput.Rows[i].Cells["columnCompanyWeight"].Value.ToString() == "")
+                    // Rows whose weight is 0 are removed (an import turns an empty weight cell into 0).
+                    if (Convert.ToDecimal(dataGV_DataInput.Rows[i].Cells["columnCompanyWeight"].Value) == 0)
                     {
                         dataGV_DataInput.Rows.RemoveAt(i);
                         ClearCount++;
