@@ -232,10 +232,14 @@ namespace PostAccountManagement
             }
         }
 
-        //跳转到网页
+        //跳转到网页（也用于打开导出的文件）
         public static void GoToWebPage(string strLink)
         {
-            System.Diagnostics.Process.Start(strLink);
+            // Mono 下 Process.Start 不经 xdg-open 打开网址或文件，故直接调用 xdg-open
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + strLink + "\"");
+            else
+                System.Diagnostics.Process.Start(strLink);
         }
 
         //全角转换为半角

@@ -457,8 +457,7 @@ namespace PostAccountManagement
                 { NPOIFile.Close(); }
                 if (MessageBox.Show("导出文件  " + strFileName + ".xls" + "  已经保存在 C:\\快递小管家导出文件\n打开文件？", "导出成功", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + strFile + "\"");
-                    else Process.Start(strFile);
+                    Cls_Common.GoToWebPage(strFile);
                 }
             }
             catch (MySqlException ex)

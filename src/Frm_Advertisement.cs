@@ -187,11 +187,8 @@ namespace PostAccountManagement
                 return;
             }
 
-            //打开链接（Mono 下 Process.Start 不经 xdg-open 打开网址，故直接调用 xdg-open）
-            if (Environment.OSVersion.Platform == PlatformID.Unix)
-                Process.Start("xdg-open", "\"" + uriLink.AbsoluteUri + "\"");
-            else
-                Process.Start(uriLink.AbsoluteUri);
+            //打开链接
+            Cls_Common.GoToWebPage(uriLink.AbsoluteUri);
 
             // The count and log are written only after the browser launch has returned. If
             // Process.Start throws, it does so before this try block, so the message boxes below

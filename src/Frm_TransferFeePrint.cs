@@ -334,9 +334,8 @@ namespace PostAccountManagement
                     MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // Process.Start with a file path opens it in the program the system associates
-                    // with .xls; under Mono that does not reach xdg-open, so it is called directly.
-                    if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + newFileNamexls + "\"");
-                    else System.Diagnostics.Process.Start(newFileNamexls);
+                    // with .xls.
+                    Cls_Common.GoToWebPage(newFileNamexls);
                 }
             }
             catch (MySqlException MySql)
@@ -637,8 +636,7 @@ namespace PostAccountManagement
                 if (MessageBox.Show("导出文件  " + strTitle3 + ".xls  已经保存在 C:\\快递小管家导出文件\n打开文件？", "导出成功",
                     MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + newFileNamexls + "\"");
-                    else System.Diagnostics.Process.Start(newFileNamexls);
+                    Cls_Common.GoToWebPage(newFileNamexls);
                 }
             }
             catch (MySqlException MySql)
