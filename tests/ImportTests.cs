@@ -130,7 +130,11 @@ namespace PostAccountManagement.Tests
                 Assert.Equal("", Cell(rows["442000000003"], "columnDestination"));
                 Assert.Equal(0L, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM tb_temp WHERE UserID='demo'")));
             }
-            finally { Close(frm); }
+            finally
+            {
+                Close(frm);
+                Db.Exec("DELETE FROM tb_transferfeetable WHERE UserID='demo' AND Destination='i4苏州'");
+            }
         }
 
         [Fact]
@@ -182,14 +186,17 @@ namespace PostAccountManagement.Tests
                 // 韵达客户：列表中的单号得到所选的客户及业务员
                 // 画面打开时选中的第一个客户不带出其业务员，所以选排在后面的客户
                 Customer("i4韵达新客户", "", 43);
+                Form dialog = null;
                 var texts = Ui.Answer(() => Ui.Get<Button>(frm, "btn_YDCustomer").PerformClick(), f =>
                 {
                     if (!(f is Frm_FitYDCustomer)) return false;
+                    dialog = f;
                     Ui.Get<ComboBox>(f, "cmb_Customer").SelectedItem = "i4韵达新客户";
                     Ui.Get<RichTextBox>(f, "rtb_PostNo").Text = "444000000002\n 444000000003 \n\n444999999999\n";
                     f.BeginInvoke(new Action(() => Ui.Get<Button>(f, "btn_SetCustomer").PerformClick()));
                     return true;
                 }, "Yes");
+                dialog.Dispose();
                 Assert.Equal(new[] { "确定设置客户：i4韵达新客户 么？", "成功设置 2 个面单的客户!" }, texts);
                 rows = Grid(frm);
                 Assert.Equal("i4韵达客户", Cell(rows["444000000001"], "columnCustomer"));

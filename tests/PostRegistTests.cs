@@ -35,7 +35,7 @@ namespace PostAccountManagement.Tests
             Assert.Equal(1, box.Rows.Count);
             Assert.Equal(10, Convert.ToInt32(box.Rows[0]["PostCount"]));
             Assert.Equal("i4登记客户", box.Rows[0]["ToCustomer"]);
-            var rows = Db.Table("SELECT PostNo,CustomerName,Salesman,ReleaseTime FROM tb_postrelease WHERE UserID='demo' AND SeqNo=?p0 ORDER BY PostNo", box.Rows[0]["SeqNo"]);
+            var rows = Db.Table("SELECT PostNo,CustomerName,Salesman,ReleaseTime FROM tb_postrelease WHERE UserID='demo' AND SeqNo=?p0 AND PostNo LIKE '4410000000%' ORDER BY PostNo", box.Rows[0]["SeqNo"]);
             Assert.Equal(10, rows.Rows.Count);
             for (int i = 0; i < 10; i++)
             {
