@@ -255,7 +255,13 @@ namespace PostAccountManagement.Tests
             {
                 Cls_Common.nPostTop = Convert.ToInt32(Db.Scalar("SELECT COUNT(*) FROM tb_postitem WHERE UserID='demo'"));
                 bool bOpened = false;
-                var texts = Ui.Answer(() => Ui.Get<Button>(frm, "btn_InputWeight_NPOI").PerformClick(), f => bOpened = f.GetType().Name == "DialogForm");
+                var texts = Ui.Answer(() => Ui.Get<Button>(frm, "btn_InputWeight_NPOI").PerformClick(), f =>
+                {
+                    if (f.GetType().Name != "DialogForm") return false;
+                    bOpened = true;
+                    f.Close();
+                    return true;
+                });
                 Assert.Equal(new[] { "您已达到可以保存的发件数量上限 " + Cls_Common.nPostTop + " 件，请在账务统计画面删除部分历史数据后导入！" }, texts);
                 Assert.False(bOpened);
             }
