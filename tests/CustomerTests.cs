@@ -36,6 +36,7 @@ namespace PostAccountManagement.Tests
             var tbName = Ui.Get<TextBox>(frm, "tb_CustomerName");
             tbName.Text = "客户甲i3a";
             Ui.Get<ComboBox>(frm, "cmb_DividendsName").SelectedItem = "单件百分比";
+            Ui.Get<ComboBox>(frm, "cmb_Salesman").SelectedItem = "张三";
             Ui.Get<TextBox>(frm, "tb_ZhiKeNameYTO").Text = "表格甲i3a";
             Assert.Equal(new[] { "新增成功！" }, Ui.Click(frm, "btn_New"));
             var row = Db.Table("SELECT * FROM tb_customertable WHERE UserID='demo' AND CustomerName='客户甲i3a'").Rows[0];
