@@ -5,7 +5,9 @@
 -- strMsg: user ID, then nCount rows of PostNo, LoadTime, CompanyWeight, Destination, ActPrice,
 -- CustomerName, Salesman, PostType, CompanyPrice, Dividends, TransferFee, InvoiceFee, NetIncome,
 -- ModifiedFlag, ReleaseTime, Remarks, DeliverZone, each field followed by '[{'. An empty number
--- is 0 and an empty ReleaseTime NULL (a row added by hand has no prices yet).
+-- is 0 and an empty ReleaseTime NULL (a row added by hand has no prices yet). A date is the
+-- program's DateTime text, or 'MM/dd/yyyy HH:mm:ss' for a grid cell reloaded from the database
+-- (MySql.Data's MySqlDateTime.ToString).
 DROP PROCEDURE IF EXISTS pdrSaveAfterZTOYTOAutoCompute;
 DELIMITER $$
 CREATE PROCEDURE pdrSaveAfterZTOYTOAutoCompute(IN strMsg TEXT, IN nCount INT, OUT nFeeCount INT, OUT strFeePost TEXT)
@@ -29,7 +31,7 @@ BEGIN
             SET nEnd = LOCATE('[{', strMsg, nPos); SET strField = SUBSTRING(strMsg, nPos, nEnd - nPos); SET nPos = nEnd + 2;
             CASE j
                 WHEN 0 THEN SET strPostNo = strField;
-                WHEN 1 THEN SET strLoadTime = strField;
+                WHEN 1 THEN SET strLoadTime = IF(strField LIKE '__/__/____ %', STR_TO_DATE(strField, '%m/%d/%Y %H:%i:%s'), strField);
                 WHEN 2 THEN SET strWeight = strField;
                 WHEN 3 THEN SET strDestn = strField;
                 WHEN 4 THEN SET strActPrice = strField;
@@ -42,7 +44,7 @@ BEGIN
                 WHEN 11 THEN SET strInvoiceFee = strField;
                 WHEN 12 THEN SET strNetIncome = strField;
                 WHEN 13 THEN SET strModified = strField;
-                WHEN 14 THEN SET strReleaseTime = strField;
+                WHEN 14 THEN SET strReleaseTime = NULLIF(IF(strField LIKE '__/__/____ %', STR_TO_DATE(strField, '%m/%d/%Y %H:%i:%s'), strField), '');
                 WHEN 15 THEN SET strRemarks = strField;
                 ELSE SET strZone = strField;
             END CASE;
@@ -63,7 +65,7 @@ BEGIN
             IF(strCompanyPrice = '', 0, strCompanyPrice), IF(strDividends = '', 0, strDividends),
             IF(strTransferFee = '', 0, strTransferFee), IF(strInvoiceFee = '', 0, strInvoiceFee),
             IF(strNetIncome = '', 0, strNetIncome), IF(strModified = '', 0, strModified),
-            NULLIF(strReleaseTime, ''), strRemarks);
+            strReleaseTime, strRemarks);
         SET i = i + 1;
     END WHILE;
 END$$
