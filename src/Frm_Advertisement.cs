@@ -188,7 +188,7 @@ namespace PostAccountManagement
             }
 
             //打开链接
-            Process.Start(uriLink.AbsoluteUri);
+            Cls_Common.GoToWebPage(uriLink.AbsoluteUri);
 
             // The count and log are written only after the browser launch has returned. If
             // Process.Start throws, it does so before this try block, so the message boxes below

@@ -335,7 +335,7 @@ namespace PostAccountManagement
                 {
                     // Process.Start with a file path opens it in the program the system associates
                     // with .xls.
-                    System.Diagnostics.Process.Start(newFileNamexls);
+                    Cls_Common.GoToWebPage(newFileNamexls);
                 }
             }
             catch (MySqlException MySql)
@@ -636,7 +636,7 @@ namespace PostAccountManagement
                 if (MessageBox.Show("导出文件  " + strTitle3 + ".xls  已经保存在 C:\\快递小管家导出文件\n打开文件？", "导出成功",
                     MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    System.Diagnostics.Process.Start(newFileNamexls);
+                    Cls_Common.GoToWebPage(newFileNamexls);
                 }
             }
             catch (MySqlException MySql)
