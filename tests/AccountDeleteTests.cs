@@ -11,13 +11,13 @@ namespace PostAccountManagement.Tests
         public void DeleteRemovesTheListedWaybillsAndLogsIt()
         {
             Ui.SignIn();
-            string strSql = "INSERT INTO tb_postitem(UserID,PostNo,LoadTime,CompanyWeight,Destination,ActPrice,PostType,Remarks) VALUES('demo',?p0,'2019-07-16 10:00:00',1,'江苏',8,'正付',?p1)";
+            string strSql = "INSERT INTO tb_postitem(UserID,PostNo,LoadTime,CompanyWeight,Destination,ActPrice,PostType,Remarks) VALUES('demo',?p0,'2017-06-16 10:00:00',1,'江苏',8,'正付',?p1)";
             Db.Exec(strSql, "6100000001", "账务删除i6");
             Db.Exec(strSql, "6100000002", "账务删除i6");
             Db.Exec(strSql, "6100000003", "不删i6");
             var frm = Ui.Show(() => new Frm_Account());
-            Ui.Get<DateTimePicker>(frm, "dateTP_DateFrom").Value = new DateTime(2019, 7, 16);
-            Ui.Get<DateTimePicker>(frm, "dateTP_DateTo").Value = new DateTime(2019, 7, 16);
+            Ui.Get<DateTimePicker>(frm, "dateTP_DateFrom").Value = new DateTime(2017, 6, 16);
+            Ui.Get<DateTimePicker>(frm, "dateTP_DateTo").Value = new DateTime(2017, 6, 16);
             Ui.Get<TextBox>(frm, "tb_Remarks").Text = "账务删除i6";
             Assert.Empty(Ui.Click(frm, "btn_Query"));
             var grid = Ui.Get<DataGridView>(frm, "dataGV_Account");

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,20 +34,21 @@ namespace PostAccountManagement.Tests
         }
 
         [Fact]
-        public void SaveWritesTheRowsEmptiesTheGridAndDebitsTheNewNumbers()
+        public void SavingAnImportedComputedSheetStoresItAndDebitsTheNewNumbers()
         {
-            Ui.SignIn();
+            var frm = AutoComputeTests.ImportSheet("4640000000");
+            Assert.Equal(new[] { "需要重新设定客户么？", "自动计算完成！" }, Ui.Click(frm, "btn_AutoProcess", "No"));
             int nBefore = Remaind();
-            var frm = Ui.Show(() => new Frm_DataInput());
-            Add(frm, "6200000001", "1.5");
-            Add(frm, "6200000002", "0.3");
             Assert.Equal(new[] { "确定要保存发件信息么？", "保存成功！" }, Ui.Click(frm, "btn_Save", "OK", "OK"));
             Assert.Equal(0, Ui.Get<DataGridView>(frm, "dataGV_DataInput").Rows.Count);
-            Assert.Equal(1.5m, Weight("6200000001"));
-            Assert.Equal(0.3m, Weight("6200000002"));
-            Assert.Equal(nBefore - 2, Remaind());
+            var row = Db.Table("SELECT LoadTime,CompanyWeight,Destination,DeliverZone,ActPrice,CustomerName,Salesman,CompanyPrice,Dividends,TransferFee,InvoiceFee,NetIncome,ReleaseTime FROM tb_postitem WHERE UserID='demo' AND PostNo='464000000001'").Rows[0];
+            Assert.Equal(new object[] { new DateTime(2026, 1, 5, 8, 5, 0), 2.3m, "江苏", "江苏苏州", 13m, "i6双百客户", "张三", 13m, 1.95m, 5m, 0.78m, 4.77m, new DateTime(2026, 1, 3, 9, 30, 0) },
+                row.ItemArray.Select(o => o is MySql.Data.Types.MySqlDateTime ? (object)((MySql.Data.Types.MySqlDateTime)o).GetDateTime() : o).ToArray());
+            Assert.Equal(3L, Db.Scalar("SELECT COUNT(*) FROM tb_postitem WHERE UserID='demo' AND PostNo LIKE '46400000000_'"));
+            Assert.Equal(nBefore - 3, Remaind());
             var history = Db.Table("SELECT BeforePostCount,AfterPostCount,LoadCount,LoadPostNo FROM tb_consumehistory WHERE UserID='demo' ORDER BY SeqNo DESC LIMIT 1").Rows[0];
-            Assert.Equal(new object[] { nBefore, nBefore - 2, 2, "6200000001,6200000002," }, history.ItemArray);
+            Assert.Equal(new object[] { nBefore, nBefore - 3, 3 }, history.ItemArray.Take(3).ToArray());
+            Assert.Equal(new[] { "464000000001", "464000000002", "464000000003" }, history["LoadPostNo"].ToString().TrimEnd(',').Split(',').OrderBy(s => s).ToArray());
             frm.Dispose();
         }
 
