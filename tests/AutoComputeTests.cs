@@ -10,9 +10,9 @@ namespace PostAccountManagement.Tests
     // 价格：标准价格表、标准中转费表（account.sql），demo 的发票 6%、每件成本 0.5
     public class AutoComputeTests
     {
-        // 三个圆通面单：江苏 2.3kg 登记给双百分比且要发票的客户，北京 0.3kg 登记给单件定额的客户，
-        // 四川 1.1kg 未登记（无客户）
-        internal static Frm_DataInput ImportSheet(string strPrefix)
+        // 三个圆通面单：江苏 2.3kg 登记给 strCustomer1（默认双百分比且要发票），北京 0.3kg 登记给
+        // strCustomer2（默认单件定额），四川 1.1kg 未登记（无客户）
+        internal static Frm_DataInput ImportSheet(string strPrefix, string strCustomer1 = "i6双百客户", string strCustomer2 = "i6定额客户")
         {
             Ui.SignIn();
             Db.Exec("INSERT IGNORE INTO tb_salesmantable(UserID,SalesmanName,SeqNo) VALUES('demo','赵六i6',61)");
@@ -21,8 +21,8 @@ namespace PostAccountManagement.Tests
             Db.Exec(strSql, "i6定额客户", "单件定额", "张三", "否");
             Db.Exec(strSql, "i6百分比客户", "单件百分比", "赵六i6", "否");
             strSql = "INSERT IGNORE INTO tb_postrelease(UserID,PostNo,SeqNo,ReleaseTime,CustomerName,Salesman) VALUES('demo',?p0,1,'2026-01-03 09:30:00',?p1,'张三')";
-            Db.Exec(strSql, strPrefix + "01", "i6双百客户");
-            Db.Exec(strSql, strPrefix + "02", "i6定额客户");
+            Db.Exec(strSql, strPrefix + "01", strCustomer1);
+            Db.Exec(strSql, strPrefix + "02", strCustomer2);
             string strPath = ImportTests.MakeSheet("i6" + strPrefix + ".xls",
                 new object[] { "运单号码", "揽收时间", "揽收重量", "输入重量", "派件网点" },
                 new object[] { strPrefix + "01", "2026-01-05 08:05:00", 2.3, 2.3, "江苏苏州" },
@@ -87,6 +87,25 @@ namespace PostAccountManagement.Tests
             // 四川 1.1kg：正价 12+0×7+4=16，中转费在首重附加重量内 5.5
             Assert.Equal("i6百分比客户 赵六i6 i6备注 16.00 16.00 1.60 5.50 0.00 8.40", rows["462000000003"]);
             Assert.Equal(1L, LogCount("自动计算运费！---匹配客户。"));
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void ComputeCallsTheProcedureBoundToEachPriceTable()
+        {
+            Db.Exec("INSERT IGNORE INTO tb_steppricetable(UserID,PriceTableName,SeqNo,Destination,WeightNo,PriceType,WeightFrom,WeightTo,StepWeight,PriceFee) VALUES "
+                + "('demo','i6阶梯表',7,'江苏',21,'定价',0,1,0,10),('demo','i6阶梯表',7,'江苏',22,'递增',1,9999.99,1,4)");
+            Db.Exec("INSERT IGNORE INTO tb_pricepdrrelation(UserID,PriceTableName,PdrName) VALUES('demo','i6阶梯表','pdrComputeStepPrice')");
+            string strSql = "INSERT IGNORE INTO tb_customertable(UserID,CustomerName,SeqNo,PriceTableName,DividendsRulesName,DividendsRulesEdition,SalesmanName) VALUES('demo',?p0,61,?p1,'单件定额','1','张三')";
+            Db.Exec(strSql, "i6阶梯客户", "i6阶梯表");
+            Db.Exec(strSql, "i6无价客户", "i6无绑定表");
+            var frm = ImportSheet("4650000000", "i6阶梯客户", "i6无价客户");
+            Assert.Equal(new[] { "需要重新设定客户么？", "自动计算完成！" }, Ui.Click(frm, "btn_AutoProcess", "No"));
+            var rows = Rows(frm);
+            // 阶梯表：江苏 2.3kg 为 10 + 2×4 = 18
+            Assert.Equal("i6阶梯客户 张三  18.00 18.00 1.00 5.00 0.00 11.50", rows["465000000001"]);
+            // 价格表没有绑定过程：正价 0
+            Assert.Equal("i6无价客户 张三  0.00 0.00 1.00 3.00 0.00 -4.50", rows["465000000002"]);
             frm.Dispose();
         }
 
