@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
@@ -56,11 +57,14 @@ namespace PostAccountManagement.Tests
 
         public static List<string> Answer(Action act, Func<Form, bool> dialog, params string[] answers)
         {
+            // 与程序在 Application.Run 中一样，后台处理的进度及完成回到画面的线程（xunit 另有其同步上下文）
+            if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             var texts = new List<string>();
             var queue = new Queue<string>(answers);
             var before = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var handled = new HashSet<Form>();
-            var timer = new Timer { Interval = 50 };
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
