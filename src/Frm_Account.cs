@@ -506,7 +506,8 @@ namespace PostAccountManagement
         {
             // DoWork reads dataGV_Account and label_RowNum on the worker thread. This turns off
             // the cross-thread check that would otherwise throw there, so it has to be set before
-            // the first RunWorkerAsync.
+            // the first RunWorkerAsync. Its message boxes and grid moves go through Invoke to the
+            // form's thread, since under Mono a window may only be used on its own thread.
             Control.CheckForIllegalCrossThreadCalls = false;
             bkWorker.WorkerReportsProgress = true;
             bkWorker.WorkerSupportsCancellation = true;
@@ -547,7 +548,7 @@ namespace PostAccountManagement
                         {
                             // Moves the grid's current cell to the last row of the batch just
                             // sent, as visible progress.
-                            dataGV_Account.CurrentCell = dataGV_Account.Rows[n].Cells[0];
+                            this.Invoke((MethodInvoker)delegate { dataGV_Account.CurrentCell = dataGV_Account.Rows[n].Cells[0]; });
                             myCom.Parameters.Clear();
                             myCom.Parameters.Add("@strMsg", MySqlDbType.Text);
                             myCom.Parameters["@strMsg"].Value = strMsg;
@@ -575,7 +576,7 @@ namespace PostAccountManagement
                     myCom.Parameters.Add("?OptForm", "账务统计");
                     myCom.Parameters.Add("?OptContent", strLog);
                     myCom.ExecuteNonQuery();
-                    MessageBox.Show("删除成功！","提示");
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("删除成功！","提示"); });
                     // The commit comes only after the success box is dismissed, so the deletes
                     // stay uncommitted until the user clicks it.
                     myTran.Commit();//提交修改
@@ -583,12 +584,12 @@ namespace PostAccountManagement
                 catch (MySqlException ex)
                 {
                     myTran.Rollback();
-                    MessageBox.Show("忽略警告：04005S\n" + ex.ToString(), "提示");
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：04005S\n" + ex.ToString(), "提示"); });
                 }
                 catch (Exception ex)
                 {
                     myTran.Rollback();
-                    MessageBox.Show("忽略警告：04005X\n" + ex.ToString(), "提示");
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：04005X\n" + ex.ToString(), "提示"); });
                 }
             }
         }

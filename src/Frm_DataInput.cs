@@ -175,6 +175,7 @@ namespace PostAccountManagement
         private void DefineBackWorkFunction()
         {
             Control.CheckForIllegalCrossThreadCalls = false;
+            //后台处理中的消息框及表格的改动经 Invoke 在画面的线程上执行（Mono 下画面只能在其线程上操作）
             //允许异步报告当前进度
             bkWorker.WorkerReportsProgress = true;
             //允许异步中途取消当前操作
@@ -414,7 +415,7 @@ namespace PostAccountManagement
                         // run slightly over 40000.
                         if (strMsg.Length > 40000 || i == dataGV_DataInput.Rows.Count - 1)
                         {
-                            this.dataGV_DataInput.CurrentCell = dataGV_DataInput.Rows[i].Cells[0];
+                            this.Invoke((MethodInvoker)delegate { this.dataGV_DataInput.CurrentCell = dataGV_DataInput.Rows[i].Cells[0]; });
                             cmd.Parameters.Clear();
                             cmd.Parameters.Add("@strMsg", MySqlDbType.Text);
                             cmd.Parameters["@strMsg"].Value = strMsg;
@@ -503,7 +504,7 @@ namespace PostAccountManagement
                     cmd.Parameters.Add("?OptContent", strMemo);
                     cmd.ExecuteNonQuery();
                     sqlTransaction.Commit();
-                    MessageBox.Show("保存成功！", "提示");
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("保存成功！", "提示"); });
                     // This is set only after Commit. btn_Save reads it once the progress dialog
                     // closes and clears the grid only on success, so rows from a failed save stay
                     // in the grid for another try.
@@ -513,12 +514,12 @@ namespace PostAccountManagement
                 catch (MySqlException mye)
                 {
                     sqlTransaction.Rollback();
-                    MessageBox.Show("忽略警告：01002S\n" + mye.ToString(), "提示");
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：01002S\n" + mye.ToString(), "提示"); });
                 }
                 catch (Exception ex)
                 {
                     sqlTransaction.Rollback();
-                    MessageBox.Show("忽略警告：01002X\n" + ex.ToString(), "提示");
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：01002X\n" + ex.ToString(), "提示"); });
                 }
                 finally
                 {
@@ -1281,7 +1282,7 @@ namespace PostAccountManagement
                     }
                     if (strMsg.Length > 40000 || i == dataGV_DataInput.Rows.Count - 1)
                     {
-                        this.dataGV_DataInput.CurrentCell = dataGV_DataInput.Rows[i].Cells[0];
+                        this.Invoke((MethodInvoker)delegate { this.dataGV_DataInput.CurrentCell = dataGV_DataInput.Rows[i].Cells[0]; });
                         cmd.Parameters.Clear();
                         cmd.Parameters.Add("@strMsg", MySqlDbType.Text);
                         cmd.Parameters["@strMsg"].Value = strMsg;
@@ -1298,11 +1299,11 @@ namespace PostAccountManagement
             }
             catch (MySqlException mye)
             {
-                MessageBox.Show("忽略警告：01013S\n" + mye.ToString(), "提示");
+                this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：01013S\n" + mye.ToString(), "提示"); });
             }
             catch (Exception ex)
             {
-                MessageBox.Show("忽略警告：01013X\n" + ex.ToString(), "提示");
+                this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：01013X\n" + ex.ToString(), "提示"); });
             }
             finally
             {
@@ -1326,7 +1327,7 @@ namespace PostAccountManagement
                     {
                         if (this.dataGV_DataInput.Rows[i].Cells["columnPostNo"].Value.ToString().Length == 10)
                         {
-                            dataGV_DataInput.Rows.RemoveAt(i);
+                            this.Invoke((MethodInvoker)delegate { dataGV_DataInput.Rows.RemoveAt(i); });
                             i--;
                         }
                     }
@@ -1366,7 +1367,7 @@ namespace PostAccountManagement
                     }
                     if (strMsg.Length > 40000 || i == dataGV_DataInput.Rows.Count - 1)
                     {
-                        this.dataGV_DataInput.CurrentCell = dataGV_DataInput.Rows[i].Cells[0];
+                        this.Invoke((MethodInvoker)delegate { this.dataGV_DataInput.CurrentCell = dataGV_DataInput.Rows[i].Cells[0]; });
                         cmd.Parameters.Clear();
                         cmd.Parameters.Add("@strMsg", MySqlDbType.Text);
                         cmd.Parameters["@strMsg"].Value = strMsg;
@@ -1383,11 +1384,11 @@ namespace PostAccountManagement
             }
             catch (MySqlException mye)
             {
-                MessageBox.Show("忽略警告：01013S\n" + mye.ToString(), "提示");
+                this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：01013S\n" + mye.ToString(), "提示"); });
             }
             catch (Exception ex)
             {
-                MessageBox.Show("忽略警告：01013X\n" + ex.ToString(), "提示");
+                this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：01013X\n" + ex.ToString(), "提示"); });
             }
             finally
             {

@@ -105,8 +105,9 @@ namespace PostAccountManagement
         }
 
         /// <summary>
-        /// This runs on the worker thread, yet it reads controls and shows message boxes directly.
-        /// It depends on the cross-thread check being switched off. Every exit, including
+        /// This runs on the worker thread, yet it reads controls directly. It depends on the
+        /// cross-thread check being switched off. Its message boxes are shown on the form's thread
+        /// through Invoke (under Mono a window may only be used on its own thread). Every exit, including
         /// validation returns and caught exceptions, ends DoWork normally, so CompleteWork always
         /// closes the progress dialog.
         /// </summary>
@@ -123,7 +124,7 @@ namespace PostAccountManagement
                 #region 面单的统计
                 if (Regex.IsMatch(this.tb_PostNoFrom.Text.Trim(), @"^\d{12,13}$") == false || Regex.IsMatch(this.tb_PostNoTo.Text.Trim(), @"^\d{12,13}$") == false)
                 {
-                    MessageBox.Show("目前仅支持12位或13位数字的面单编号的登记！", "提示");
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("目前仅支持12位或13位数字的面单编号的登记！", "提示"); });
                     return;
                 }
                 // 12 or 13 digits always fit in Int64.
@@ -142,7 +143,7 @@ namespace PostAccountManagement
                 nCount = Convert.ToInt32(nTo - nFrom + 1);
                 if (nCount > 1000)
                 {
-                    MessageBox.Show("面单数量超过1000，请重新录入单号！", "提示");
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("面单数量超过1000，请重新录入单号！", "提示"); });
                     return;
                 }
 
@@ -151,7 +152,7 @@ namespace PostAccountManagement
                 // including that value. This works together with the 1000-count limit.
                 if (nTo > ((nFrom / 1000) + 1) * 1000)
                 {
-                    MessageBox.Show("请录入同一箱面单的单号！", "提示");
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("请录入同一箱面单的单号！", "提示"); });
                     return;
                 }
 
@@ -246,18 +247,18 @@ namespace PostAccountManagement
                 cmd.ExecuteNonQuery();
                 #endregion
 
-                MessageBox.Show("登记成功！", "提示");
+                this.Invoke((MethodInvoker)delegate { MessageBox.Show("登记成功！", "提示"); });
                 DialogResult = DialogResult.OK;
                 this.Close();
 
             }
             catch (MySqlException ex)
             {
-                MessageBox.Show("忽略警告：14002S\n" + ex, "提示");
+                this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：14002S\n" + ex, "提示"); });
             }
             catch (Exception ex)
             {
-                MessageBox.Show("忽略警告：14002X\n" + ex, "提示");
+                this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：14002X\n" + ex, "提示"); });
             }
             finally
             {
