@@ -451,7 +451,7 @@ namespace PostAccountManagement
                 cmd.Parameters.Add("?OptContent", strLog);
                 cmd.ExecuteNonQuery();
                 // Closed before the prompt so the file is complete and not held open when
-                // Process.Start opens it. The Close in finally covers the paths where an exception
+                // Cls_Common.GoToWebPage opens it. The Close in finally covers the paths where an exception
                 // skipped this one.
                 if (NPOIFile != null)
                 { NPOIFile.Close(); }

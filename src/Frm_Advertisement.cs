@@ -178,7 +178,7 @@ namespace PostAccountManagement
 
             //仅打开 http/https 网页链接
             Uri uriLink;
-            // Only absolute http or https links reach Process.Start. Relative text, file paths and
+            // Only absolute http or https links reach Cls_Common.GoToWebPage. Relative text, file paths and
             // other schemes return here without opening anything, counting the visit or writing a
             // log entry.
             if (!Uri.TryCreate(strLink.Trim(), UriKind.Absolute, out uriLink)
@@ -191,7 +191,7 @@ namespace PostAccountManagement
             Cls_Common.GoToWebPage(uriLink.AbsoluteUri);
 
             // The count and log are written only after the browser launch has returned. If
-            // Process.Start throws, it does so before this try block, so the message boxes below
+            // Cls_Common.GoToWebPage throws, it does so before this try block, so the message boxes below
             // never show for it.
             MySqlConnection myconn = new MySqlConnection(Cls_Common.strConnection);
             try

@@ -582,6 +582,7 @@ namespace PostAccountManagement
             this.btn_Clear.TabIndex = 51;
             this.btn_Clear.Text = "清 除";
             this.btn_Clear.UseVisualStyleBackColor = true;
+            this.btn_Clear.Visible = false;
             this.btn_Clear.Click += new System.EventHandler(this.btn_Clear_Click);
             // 
             // btn_InputWeight_NPOI

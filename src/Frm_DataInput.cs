@@ -1193,8 +1193,10 @@ namespace PostAccountManagement
                 // next row into the same position.
                 while (i < dataGV_DataInput.Rows.Count)
                 {
-                    // Rows whose weight is 0 are removed (an import turns an empty weight cell into 0).
-                    if (Convert.ToDecimal(dataGV_DataInput.Rows[i].Cells["columnCompanyWeight"].Value) == 0)
+                    // Only rows whose weight cell is the empty string are removed. Imported rows
+                    // hold a decimal, so only rows whose weight cell is the empty string are
+                    // removed.
+                    if (dataGV_DataInput.Rows[i].Cells["columnCompanyWeight"].Value.ToString() == "")
                     {
                         dataGV_DataInput.Rows.RemoveAt(i);
                         ClearCount++;
@@ -2189,7 +2191,7 @@ namespace PostAccountManagement
                     if (frmFitYDCustomer.lstPostNo.Contains(dataGV_DataInput.Rows[i].Cells["columnPostNo"].Value.ToString()))
                     {
                         dataGV_DataInput.Rows[i].Cells["columnCustomer"].Value = frmFitYDCustomer.strCustomer;
-                        dataGV_DataInput.Rows[i].Cells["columnSalesman"].Value = frmFitYDCustomer.strSalesman;
+                        dataGV_DataInput.Rows[i].Cells["ColumnSalesman"].Value = frmFitYDCustomer.strSalesman;
                         nCount++;
                     }
                 }

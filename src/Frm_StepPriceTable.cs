@@ -678,7 +678,7 @@ namespace PostAccountManagement
                         strMsg = strMsg + dataGV_StepPriceTableSave.Rows[i].Cells["columnPriceType"].Value.ToString() + Cls_Common.strFlag;
                         strMsg = strMsg + dataGV_StepPriceTableSave.Rows[i].Cells["columnStepWeight"].Value.ToString() + Cls_Common.strFlag;
                         strMsg = strMsg + dataGV_StepPriceTableSave.Rows[i].Cells["columnPriceFee"].Value.ToString() + Cls_Common.strFlag;
-                        strMsg = strMsg + dataGV_StepPriceTableSave.Rows[i].Cells["columnStartDate"].Value.ToString() + Cls_Common.strFlag;
+                        strMsg = strMsg + dataGV_StepPriceTableSave.Rows[i].Cells["ColumnStartDate"].Value.ToString() + Cls_Common.strFlag;
                         nCount++;
                         // Send a batch once the accumulated text passes 40000 characters or the
                         // last grid row is reached. nCount tells the procedure how many rows the

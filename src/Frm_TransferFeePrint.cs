@@ -333,8 +333,8 @@ namespace PostAccountManagement
                 if (MessageBox.Show("导出文件  " + strTitle3 + ".xls  已经保存在 C:\\快递小管家导出文件\n打开文件？", "导出成功",
                     MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    // Process.Start with a file path opens it in the program the system associates
-                    // with .xls.
+                    // Cls_Common.GoToWebPage with a file path opens it in the program the system
+                    // associates with .xls.
                     Cls_Common.GoToWebPage(newFileNamexls);
                 }
             }

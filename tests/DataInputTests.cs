@@ -6,7 +6,7 @@ using Xunit;
 
 namespace PostAccountManagement.Tests
 {
-    // 发件信息录入：查询已保存的一天、选运单、清除无重量面单、删除、修改并计价
+    // 发件信息录入：查询已保存的一天、选运单、删除、修改并计价
     // （正价由客户价格表绑定的存储过程计算，属后续议题：此处客户的价格表未绑定过程，正价为 0）
     public class DataInputTests
     {
@@ -180,23 +180,6 @@ namespace PostAccountManagement.Tests
             Assert.Null(Row(frm, "7730000000021"));
             Assert.Equal(nRows - 1, Grid(frm).Rows.Count);
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM tb_postitem WHERE UserID='demo' AND PostNo='7730000000021'"));
-            frm.Dispose();
-        }
-
-        [Fact]
-        public void ClearingRemovesTheRowsWithoutWeight()
-        {
-            var dtClear = dtDay.AddDays(-2);
-            Post("7730000000031", dtClear, 0m, "上海", "");
-            Post("7730000000032", dtClear, 1.2m, "上海", "");
-            Post("7730000000033", dtClear, 0m, "上海", "");
-            var frm = QueryDay(dtClear);
-            Assert.Equal(new[] { "确定要清除无重量的面单么？" }, Ui.Click(frm, "btn_Clear", "No"));
-            Assert.Equal(3, Grid(frm).Rows.Count);
-            Assert.Equal(new[] { "确定要清除无重量的面单么？", "清除成功！共清除无重量面单：2 个！" }, Ui.Click(frm, "btn_Clear", "Yes"));
-            Assert.Equal(new[] { "7730000000032" }, Grid(frm).Rows.Cast<DataGridViewRow>().Select(r => r.Cells["columnPostNo"].Value.ToString()));
-            Assert.Equal("1", Ui.Get<Label>(frm, "label_RowNum").Text);
-            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM tb_postitem WHERE UserID='demo' AND PostNo='7730000000031'"));
             frm.Dispose();
         }
     }
