@@ -2,7 +2,7 @@
 -- strMsg: user ID, then nCount waybill numbers, each followed by '[{'.
 DROP PROCEDURE IF EXISTS pdrDeletePost;
 DELIMITER $$
-CREATE PROCEDURE pdrDeletePost(IN strMsg TEXT, IN nCount INT)
+CREATE PROCEDURE pdrDeletePost(IN strMsg MEDIUMTEXT, IN nCount INT)
 BEGIN
     DECLARE nPos INT DEFAULT 1;
     DECLARE nEnd INT;

@@ -5,7 +5,7 @@
 -- each field followed by '[{'.
 DROP PROCEDURE IF EXISTS pdrSTOandOtherExpressFitCustomer;
 DELIMITER $$
-CREATE PROCEDURE pdrSTOandOtherExpressFitCustomer(IN strMsg TEXT, IN nCount INT)
+CREATE PROCEDURE pdrSTOandOtherExpressFitCustomer(IN strMsg MEDIUMTEXT, IN nCount INT)
 BEGIN
     DECLARE nPos INT DEFAULT LOCATE('[{', strMsg) + 2;
     DECLARE nEnd INT;

@@ -10,7 +10,7 @@
 -- (MySql.Data's MySqlDateTime.ToString).
 DROP PROCEDURE IF EXISTS pdrSaveAfterZTOYTOAutoCompute;
 DELIMITER $$
-CREATE PROCEDURE pdrSaveAfterZTOYTOAutoCompute(IN strMsg TEXT, IN nCount INT, OUT nFeeCount INT, OUT strFeePost TEXT)
+CREATE PROCEDURE pdrSaveAfterZTOYTOAutoCompute(IN strMsg MEDIUMTEXT, IN nCount INT, OUT nFeeCount INT, OUT strFeePost TEXT)
 BEGIN
     DECLARE nPos INT DEFAULT 1;
     DECLARE nEnd INT;

@@ -6,11 +6,11 @@ SET NAMES utf8mb4;
 -- 每批都写入价格表绑定表，让客户画面及 IsExistPriceName / DeletePriceTable 看到该价格表，
 -- 并由 pdrComputeStepPrice 计算正价。
 DELIMITER $$
-CREATE PROCEDURE pdrSaveStepPriceTable(strMsg TEXT, nCount INT)
+CREATE PROCEDURE pdrSaveStepPriceTable(strMsg MEDIUMTEXT, nCount INT)
 BEGIN
     DECLARE strUserID VARCHAR(50);
     DECLARE strName VARCHAR(100);
-    DECLARE strRest TEXT;
+    DECLARE strRest MEDIUMTEXT;
     DECLARE strRow TEXT;
     DECLARE i INT DEFAULT 0;
 
@@ -31,7 +31,8 @@ BEGIN
             SUBSTRING_INDEX(SUBSTRING_INDEX(strRow, '[{', 6), '[{', -1),
             SUBSTRING_INDEX(SUBSTRING_INDEX(strRow, '[{', 7), '[{', -1),
             SUBSTRING_INDEX(SUBSTRING_INDEX(strRow, '[{', 8), '[{', -1),
-            NULLIF(SUBSTRING_INDEX(strRow, '[{', -1), ''));
+            NULLIF(IF(SUBSTRING_INDEX(strRow, '[{', -1) LIKE '__/__/____ %',
+                STR_TO_DATE(SUBSTRING_INDEX(strRow, '[{', -1), '%m/%d/%Y %H:%i:%s'), SUBSTRING_INDEX(strRow, '[{', -1)), ''));
         SET i = i + 1;
     END WHILE;
 

@@ -13,7 +13,7 @@
 -- MySqlDateTime.ToString).
 DROP PROCEDURE IF EXISTS pdrZTOandYTOAutoCompute;
 DELIMITER $$
-CREATE PROCEDURE pdrZTOandYTOAutoCompute(IN strMsg TEXT, IN nCount INT)
+CREATE PROCEDURE pdrZTOandYTOAutoCompute(IN strMsg MEDIUMTEXT, IN nCount INT)
 BEGIN
     DECLARE nPos INT DEFAULT 1;
     DECLARE nEnd INT;

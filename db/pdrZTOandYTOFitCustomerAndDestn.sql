@@ -1,12 +1,12 @@
 -- 发件信息录入 (Frm_DataInput.AutoFIt) for 圆通, 中通 and 韵达: writes every row it receives to
 -- tb_temp with the customer, salesman and release time of the number's newest tb_postrelease row,
 -- and the destination in use whose name the sheet's destination text contains (a custom one,
--- SeqNo above 31, before a province).
+-- SeqNo above 31, before a province), else the province in use of a city (tb_city) it contains.
 -- strMsg: user ID, then nCount rows of PostNo, LoadTime, CompanyWeight, PostType, RemainRowsNum,
 -- the sheet's destination text, each field followed by '[{'.
 DROP PROCEDURE IF EXISTS pdrZTOandYTOFitCustomerAndDestn;
 DELIMITER $$
-CREATE PROCEDURE pdrZTOandYTOFitCustomerAndDestn(IN strMsg TEXT, IN nCount INT)
+CREATE PROCEDURE pdrZTOandYTOFitCustomerAndDestn(IN strMsg MEDIUMTEXT, IN nCount INT)
 BEGIN
     DECLARE nPos INT DEFAULT 1;
     DECLARE nEnd INT;
@@ -36,7 +36,10 @@ BEGIN
                 IFNULL((SELECT t.Destination FROM tb_transferfeetable t
                         WHERE t.UserID = strUserID AND t.IsUsing = '1' AND strZone <> ''
                           AND INSTR(strZone, t.Destination) > 0
-                        ORDER BY t.SeqNo > 31 DESC, t.SeqNo LIMIT 1), ''),
+                        ORDER BY t.SeqNo > 31 DESC, t.SeqNo LIMIT 1),
+                 IFNULL((SELECT t.Destination FROM tb_transferfeetable t JOIN tb_city c ON c.Province = t.Destination
+                         WHERE t.UserID = strUserID AND t.IsUsing = '1' AND INSTR(strZone, c.City) > 0
+                         ORDER BY t.SeqNo LIMIT 1), '')),
                 strZone,
                 IFNULL(r.CustomerName, ''), IFNULL(r.Salesman, ''), strPostType, r.ReleaseTime,
                 strModified, ''

@@ -8,7 +8,7 @@ top=$(cd "$(dirname "$0")/.." && pwd)
 data="$top/.mariadb"
 sock="$data/mysqld.sock"
 dbname=${1:-postmanagement}
-sql() { mariadb --socket="$sock" -uroot "$@"; }
+sql() { mariadb --default-character-set=utf8mb4 --socket="$sock" -uroot "$@"; }
 
 if [ ! -d "$data/mysql" ]; then
     mkdir -p "$data"

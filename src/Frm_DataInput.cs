@@ -1215,11 +1215,12 @@ namespace PostAccountManagement
         {
             try
             {
-                if (dataGV_DataInput.Rows.Count > 0)
+                if (dataGV_DataInput.Rows.Count > 0 && e.RowIndex >= 0)
                 {
                     // nSelectRowNo is the row that btn_Modify and TotalCompute_After20140910 act
-                    // on.
-                    nSelectRowNo = dataGV_DataInput.SelectedCells[0].RowIndex;
+                    // on: the clicked row (under Mono SelectedCells still holds the earlier
+                    // selection when CellClick fires).
+                    nSelectRowNo = e.RowIndex;
                     dataGV_DataInput.Rows[nSelectRowNo].Selected = true;
                     // Writing the post number raises tb_PostNo_TextChanged, which loads the row
                     // into the editors.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -48,12 +49,14 @@ namespace PostAccountManagement.Tests
             return Grid(frm).Rows.Cast<DataGridViewRow>().FirstOrDefault(r => r.Cells["columnPostNo"].Value.ToString() == strPostNo);
         }
 
+        // 鼠标点击运单的第一格（Mono 在 OnMouseDown 中引发 CellClick，此时 SelectedCells 仍是之前选中的格子）
         static void ClickRow(Frm_DataInput frm, string strPostNo)
         {
             var grid = Grid(frm);
-            int nRow = Row(frm, strPostNo).Index;
-            grid.CurrentCell = grid.Rows[nRow].Cells[0];
-            Ui.Call(grid, "OnCellClick", new DataGridViewCellEventArgs(0, nRow));
+            Rectangle rect = grid.GetCellDisplayRectangle(0, Row(frm, strPostNo).Index, false);
+            var args = new MouseEventArgs(MouseButtons.Left, 1, rect.X + 5, rect.Y + 5, 0);
+            Ui.Call(grid, "OnMouseDown", args);
+            Ui.Call(grid, "OnMouseUp", args);
         }
 
         // 输入单号选运单，填写各项后点“修改”
@@ -180,6 +183,23 @@ namespace PostAccountManagement.Tests
             Assert.Null(Row(frm, "7730000000021"));
             Assert.Equal(nRows - 1, Grid(frm).Rows.Count);
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM tb_postitem WHERE UserID='demo' AND PostNo='7730000000021'"));
+            frm.Dispose();
+        }
+
+        [Fact]
+        public void ClickingAnImportedRowLoadsAndModifiesThatRow()
+        {
+            var frm = AutoComputeTests.ImportSheet("4660000000");
+            ClickRow(frm, "466000000003");
+            Assert.Equal("466000000003", Ui.Get<TextBox>(frm, "tb_PostNo").Text);
+            ClickRow(frm, "466000000002");
+            Assert.Equal("466000000002", Ui.Get<TextBox>(frm, "tb_PostNo").Text);
+            Assert.Equal("0.30", Ui.Get<TextBox>(frm, "tb_Weight").Text);
+            Assert.Equal("北京", Ui.Get<ComboBox>(frm, "cmb_Destination").SelectedItem);
+            Ui.Get<TextBox>(frm, "tb_Weight").Text = "0.5";
+            Assert.Empty(Ui.Click(frm, "btn_Modify"));
+            Assert.Equal(0.5m, Cell(Row(frm, "466000000002"), "columnCompanyWeight"));
+            Assert.Equal(1.1m, Cell(Row(frm, "466000000003"), "columnCompanyWeight"));
             frm.Dispose();
         }
     }

@@ -171,17 +171,20 @@ namespace PostAccountManagement.Tests
                 new object[] { "运单号", "结算日期", "结算重量", "目的城市" },
                 new object[] { "444000000001", "20260107", 1.1, "广东省深圳市" },
                 new object[] { "444000000002", "20260107", 2.2, "重庆市" },
-                new object[] { "444000000003", "20260108", 3.3, "重庆市" });
+                new object[] { "444000000003", "20260108", 3.3, "重庆市" },
+                new object[] { "444000000004", "20260108", 0.6, "成都市" });
             var frm = Open("韵达");
             try
             {
                 Assert.Equal(new[] { "匹配完成！" }, Import(frm, strPath));
                 var rows = Grid(frm);
-                Assert.Equal(3, rows.Count);
+                Assert.Equal(4, rows.Count);
                 Assert.Equal(new DateTime(2026, 1, 7), Convert.ToDateTime(rows["444000000001"].Cells["columnLoadTime"].Value));
                 Assert.Equal("广东", Cell(rows["444000000001"], "columnDestination"));
                 Assert.Equal("i4韵达客户", Cell(rows["444000000001"], "columnCustomer"));
                 Assert.Equal("重庆", Cell(rows["444000000002"], "columnDestination"));
+                // 只有城市名：取该城市的省
+                Assert.Equal("四川", Cell(rows["444000000004"], "columnDestination"));
 
                 // 韵达客户：列表中的单号得到所选的客户及业务员
                 // 画面打开时选中的第一个客户不带出其业务员，所以选排在后面的客户

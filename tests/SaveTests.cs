@@ -86,5 +86,33 @@ namespace PostAccountManagement.Tests
             Assert.Equal(nBefore, Remaind());
             frm.Dispose();
         }
+
+        [Fact]
+        public void ASheetWhoseBatchPassesSixtyFourKilobytesIsSavedWhole()
+        {
+            Ui.SignIn();
+            Db.Exec("INSERT IGNORE INTO tb_customertable(UserID,CustomerName,SeqNo,PriceTableName,DividendsRulesName,DividendsRulesEdition,SalesmanName,InvoiceNeed) VALUES('demo','i9大批量发件客户',91,'标准价格表','单件定额','1','张三','否')");
+            var rows = new object[221][];
+            rows[0] = new object[] { "运单号码", "揽收时间", "揽收重量", "输入重量", "派件网点" };
+            for (int i = 1; i < rows.Length; i++)
+                rows[i] = new object[] { "467000000" + i.ToString("000"), "2026-01-05 08:05:00", 1.2, 1.2, "广东省深圳市宝安区福永街道分部" };
+            string strPath = ImportTests.MakeSheet("i9many.xls", rows);
+            // 每行的备注 60 个汉字：一批（过 40000 个字符即送出）的 utf8mb4 字节数超过 65535
+            string strRemarks = string.Concat(Enumerable.Repeat("大批量发件备注文字测试", 6));
+            var frm = Ui.Show(() => new Frm_DataInput());
+            Ui.Answer(() => Ui.Get<Button>(frm, "btn_InputWeight_NPOI").PerformClick(), f => ImportTests.ChooseFile(f, strPath));
+            var texts = Ui.Answer(() => Ui.Get<Button>(frm, "btn_AutoProcess").PerformClick(), f =>
+            {
+                if (!(f is Frm_AutoProcess)) return false;
+                Ui.Get<ComboBox>(f, "cmb_Customer").SelectedItem = "i9大批量发件客户";
+                Ui.Get<TextBox>(f, "tb_Remarks").Text = strRemarks;
+                Ui.Get<Button>(f, "btn_OK").PerformClick();
+                return true;
+            }, "Yes");
+            Assert.Equal(new[] { "需要重新设定客户么？", "自动计算完成！" }, texts);
+            Assert.Equal(new[] { "确定要保存发件信息么？", "保存成功！" }, Ui.Click(frm, "btn_Save", "OK", "OK"));
+            Assert.Equal(220L, Db.Scalar("SELECT COUNT(*) FROM tb_postitem WHERE UserID='demo' AND PostNo LIKE '467000000___' AND Destination='广东' AND CustomerName='i9大批量发件客户' AND Remarks=?p0", strRemarks));
+            frm.Dispose();
+        }
     }
 }

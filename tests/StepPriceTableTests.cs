@@ -6,7 +6,7 @@ using Xunit;
 
 namespace PostAccountManagement.Tests
 {
-    // 自定义价格表（保存要用后续议题的存储过程，此处不测）
+    // 自定义价格表
     public class StepPriceTableTests
     {
         // 以 Db.Exec 写入一个阶梯价格表：江苏两段、浙江一段
@@ -136,7 +136,7 @@ namespace PostAccountManagement.Tests
         }
 
         [Fact]
-        public void ANewTableFromTheShownOneKeepsItsBands()
+        public void ANewTableFromTheShownOneIsSavedWithItsBands()
         {
             InsertTable("阶梯测试母表");
             var frm = ShowTable("阶梯测试母表");
@@ -153,6 +153,13 @@ namespace PostAccountManagement.Tests
             Assert.Equal("9,上海,21,特殊,0,9999.99,1.00,3", SaveRows(frm).Last());
             Assert.True(Ui.Get<Button>(frm, "btn_Save").Enabled);
             Assert.False(Ui.Get<Button>(frm, "btn_Delete").Enabled);
+            // 母表的行带着读出的 StartDate（MySqlDateTime）一同保存
+            Ui.Click(frm, "btn_Complete");
+            Assert.Equal(new[] { "确定要保存价格表么？", "保存成功！" }, Ui.Click(frm, "btn_Save", "Yes"));
+            var saved = Db.Table("SELECT Destination,WeightNo,PriceFee,StartDate FROM tb_steppricetable WHERE UserID='demo' AND PriceTableName='阶梯测试子表' ORDER BY SeqNo,WeightNo");
+            Assert.Equal(new[] { "江苏,21,5.00", "江苏,22,2.00", "浙江,21,1.50", "上海,21,3.00" },
+                saved.Rows.Cast<System.Data.DataRow>().Select(r => r[0] + "," + r[1] + "," + r[2]));
+            Assert.Equal(new DateTime(2026, 1, 5, 8, 0, 0), ((MySql.Data.Types.MySqlDateTime)saved.Rows[0]["StartDate"]).GetDateTime());
             frm.Dispose();
         }
 
