@@ -242,6 +242,12 @@ namespace PostAccountManagement
                 System.Diagnostics.Process.Start(strLink);
         }
 
+        //数据库中的空值（NULL）按 0 计（合计用）
+        public static decimal DBValueToDecimal(object objValue)
+        {
+            return objValue == null || objValue == DBNull.Value ? 0 : Convert.ToDecimal(objValue);
+        }
+
         //全角转换为半角
         public static string QuanJiaoToBanJiao(string strQJ, string strType)
         {
@@ -291,7 +297,7 @@ namespace PostAccountManagement
                     MessageBox.Show("您输入的附加重量不正确，可输入重量为0.1--0.4之间，请重新输入！", "提示");
                     return "0";
                 }
-                else if (strType == "单号" && !System.Text.RegularExpressions.Regex.IsMatch(result, "^\\d{12,13}$"))
+                else if (strType == "单号" && !System.Text.RegularExpressions.Regex.IsMatch(result, strPostRegex))
                 {
                     MessageBox.Show("您输入的单号格式不正确，请重新输入！", "提示");
                     return "---";

@@ -217,14 +217,13 @@ namespace PostAccountManagement
                 {
                     // Totals are summed from the grid before the columns are removed below. Moving
                     // the 中转费 removal above this loop would make the lookup on the next line fail.
-                    // A NULL field becomes an empty string, which Convert.ToDecimal rejects, so
-                    // the query ends in the catch with the grid bound but no totals and no log.
-                    dmlTotalIncome += System.Convert.ToDecimal(dataGV_Account.Rows[j].Cells["实收价"].Value.ToString().Trim());
-                    dmlTotalTransferFee += System.Convert.ToDecimal(dataGV_Account.Rows[j].Cells["中转费"].Value.ToString().Trim());
-                    dmlTotalDividends += System.Convert.ToDecimal(dataGV_Account.Rows[j].Cells["提成"].Value.ToString().Trim());
-                    dmlTotalInvoice += System.Convert.ToDecimal(dataGV_Account.Rows[j].Cells["发票费用"].Value.ToString().Trim());
-                    dmlTotalProfit += System.Convert.ToDecimal(dataGV_Account.Rows[j].Cells["毛利润"].Value.ToString().Trim());
-                    dmlTotalWeight += System.Convert.ToDecimal(dataGV_Account.Rows[j].Cells["重量"].Value.ToString().Trim());
+                    // A NULL field counts as 0.
+                    dmlTotalIncome += Cls_Common.DBValueToDecimal(dataGV_Account.Rows[j].Cells["实收价"].Value);
+                    dmlTotalTransferFee += Cls_Common.DBValueToDecimal(dataGV_Account.Rows[j].Cells["中转费"].Value);
+                    dmlTotalDividends += Cls_Common.DBValueToDecimal(dataGV_Account.Rows[j].Cells["提成"].Value);
+                    dmlTotalInvoice += Cls_Common.DBValueToDecimal(dataGV_Account.Rows[j].Cells["发票费用"].Value);
+                    dmlTotalProfit += Cls_Common.DBValueToDecimal(dataGV_Account.Rows[j].Cells["毛利润"].Value);
+                    dmlTotalWeight += Cls_Common.DBValueToDecimal(dataGV_Account.Rows[j].Cells["重量"].Value);
                 }
                 label_RowNum.Text = dataGV_Account.Rows.Count.ToString();
                 dataGV_Sum.Rows.Clear();
@@ -365,8 +364,8 @@ namespace PostAccountManagement
                     {
                         Cell = Row.CreateCell(nColIndex + 1);
                         Cell.CellStyle = cellStyleLeft;
-                        // A null cell is left as an empty but bordered cell.
-                        if (dataGV_Account[nColIndex, nRowIndex].Value != null)
+                        // A null cell (or a NULL from the database) is left as an empty but bordered cell.
+                        if (dataGV_Account[nColIndex, nRowIndex].Value != null && dataGV_Account[nColIndex, nRowIndex].Value != DBNull.Value)
                         {
                             // Money and weight columns are written as numbers so they can be
                             // summed in Excel. Everything else, including times, is written as
@@ -504,10 +503,10 @@ namespace PostAccountManagement
         }
         private void DefineBackWorkFunction()
         {
-            // DoWork reads dataGV_Account and label_RowNum on the worker thread. This turns off
-            // the cross-thread check that would otherwise throw there, so it has to be set before
-            // the first RunWorkerAsync. Its message boxes and grid moves go through Invoke to the
-            // form's thread, since under Mono a window may only be used on its own thread.
+            // This turns off the cross-thread check for every control in the process. DoWork
+            // itself reads the list through Invoke, and its message boxes and grid moves also go
+            // through Invoke to the form's thread, since under Mono a window may only be used on
+            // its own thread.
             Control.CheckForIllegalCrossThreadCalls = false;
             bkWorker.WorkerReportsProgress = true;
             bkWorker.WorkerSupportsCancellation = true;
@@ -522,6 +521,18 @@ namespace PostAccountManagement
         {
             string strMsg = "";
             int nCount=0;
+            // 列表中的单号及件数在画面的线程上取出
+            string[] strPostNos = null;
+            string strRowNum = "";
+            this.Invoke((MethodInvoker)delegate
+            {
+                strPostNos = new string[dataGV_Account.Rows.Count];
+                for (int n = 0; n < strPostNos.Length; n++)
+                {
+                    strPostNos[n] = dataGV_Account.Rows[n].Cells["单号"].Value.ToString();
+                }
+                strRowNum = label_RowNum.Text;
+            });
             using (MySqlConnection myCon = new MySqlConnection(Cls_Common.strConnection))
             {
                 myCon.Open();
@@ -536,15 +547,15 @@ namespace PostAccountManagement
                     myCom.CommandText = "pdrDeletePost";
                     myCom.CommandType = CommandType.StoredProcedure;
                     strMsg = strMsg + Cls_Common.strUserID + Cls_Common.strFlag;
-                    for (int n = 0; n < dataGV_Account.Rows.Count; n++)
+                    for (int n = 0; n < strPostNos.Length; n++)
                     {
-                        strMsg = strMsg + dataGV_Account.Rows[n].Cells["单号"].Value.ToString() + Cls_Common.strFlag ;
+                        strMsg = strMsg + strPostNos[n] + Cls_Common.strFlag ;
                         nCount += 1;
                         // Sends a batch once the text passes 40000 characters, and always at the
                         // last row, so the tail is never left unsent. Each batch is the user ID
                         // and strFlag, then each waybill number followed by strFlag. nCount is how
                         // many numbers are in that batch only.
-                        if (strMsg.Length > 40000 || n == dataGV_Account.Rows.Count-1)
+                        if (strMsg.Length > 40000 || n == strPostNos.Length-1)
                         {
                             // Moves the grid's current cell to the last row of the batch just
                             // sent, as visible progress.
@@ -563,10 +574,10 @@ namespace PostAccountManagement
                         // Integer percentage of rows processed. With 3 rows this reports 33, 66
                         // and 100. The Rows.Count check in btn_Delete_Click keeps the divisor
                         // above zero.
-                        bkWorker.ReportProgress((n + 1) * 100 / dataGV_Account.Rows.Count);
+                        bkWorker.ReportProgress((n + 1) * 100 / strPostNos.Length);
                     }
                     //写日志
-                    string strLog = "删除发件信息！---" + this.label_RowNum.Text.ToString() + " 件。";
+                    string strLog = "删除发件信息！---" + strRowNum + " 件。";
                     myCom.CommandText = "INSERT INTO TB_OperatingLog(UserID,LogInNo,OptTime,OptForm,OptContent) VALUES(?UserID,?LogInNo,?OptTime,?OptForm,?OptContent)";
                     myCom.CommandType = CommandType.Text;
                     myCom.Parameters.Clear();
@@ -576,10 +587,8 @@ namespace PostAccountManagement
                     myCom.Parameters.Add("?OptForm", "账务统计");
                     myCom.Parameters.Add("?OptContent", strLog);
                     myCom.ExecuteNonQuery();
-                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("删除成功！","提示"); });
-                    // The commit comes only after the success box is dismissed, so the deletes
-                    // stay uncommitted until the user clicks it.
                     myTran.Commit();//提交修改
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("删除成功！","提示"); });
                 }
                 catch (MySqlException ex)
                 {
@@ -608,6 +617,11 @@ namespace PostAccountManagement
         public void CompleteWork(object sender, RunWorkerCompletedEventArgs e)
         {
             frmProgressDisplay.Close();
+            // DoWork 在 try 之外出错（如连接失败）时
+            if (e.Error != null)
+            {
+                MessageBox.Show("忽略警告：04005X\n" + e.Error.ToString(), "提示");
+            }
         }
     }
 }

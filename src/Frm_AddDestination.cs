@@ -348,6 +348,7 @@ namespace PostAccountManagement
             }
 
             MySqlConnection cn = new MySqlConnection(Cls_Common.strConnection);
+            MySqlTransaction tran = null;
 
             try
             {
@@ -355,6 +356,9 @@ namespace PostAccountManagement
 
                 MySqlCommand cmd = new MySqlCommand();
                 cmd.Connection = cn;
+                // 两个表格的所有行在一个事务中保存，出错时全部撤销
+                tran = cn.BeginTransaction();
+                cmd.Transaction = tran;
 
 
                 // 保存新的价格表数据
@@ -416,16 +420,19 @@ namespace PostAccountManagement
                 }
 
                 // This message appears only after every row of both grids has been inserted.
+                tran.Commit();
                 MessageBox.Show("保存成功，重新登录后生效！", "提示");
             }
 
             catch (MySqlException MyEx)
             {
+                if (tran != null) tran.Rollback();
                 MessageBox.Show("忽略警告：19002S\n" + MyEx.ToString(), "提示");
             }
 
             catch (Exception Ex)
             {
+                if (tran != null) tran.Rollback();
                 MessageBox.Show("忽略警告：19002X\n" + Ex.ToString(), "提示");
             }
 
@@ -493,11 +500,12 @@ namespace PostAccountManagement
                 return;
             }
 
-            // 删除原有数据
+            // 删除原有数据（新增的目的地不再可以保存）
             dataGV_TransferFee.Rows.Clear();
             dataGV_TransferFee.ReadOnly = true;
             dataGV_PriceTable.Rows.Clear();
             dataGV_PriceTable.ReadOnly = true;
+            btn_Save.Enabled = false;
 
 
             MySqlConnection cn = new MySqlConnection(Cls_Common.strConnection);
@@ -598,9 +606,10 @@ namespace PostAccountManagement
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // 切换页面时 清空DataGridView中的数据
+            // 切换页面时 清空DataGridView中的数据（新增的目的地需重新新增后保存）
             dataGV_PriceTable.Rows.Clear();
             dataGV_TransferFee.Rows.Clear();
+            btn_Save.Enabled = false;
         }
 
         private void btn_Delete_Click(object sender, EventArgs e)

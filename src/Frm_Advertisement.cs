@@ -187,15 +187,15 @@ namespace PostAccountManagement
                 return;
             }
 
-            //打开链接
-            Cls_Common.GoToWebPage(uriLink.AbsoluteUri);
-
             // The count and log are written only after the browser launch has returned. If
-            // Cls_Common.GoToWebPage throws, it does so before this try block, so the message boxes below
-            // never show for it.
+            // Cls_Common.GoToWebPage throws, the 20002X message shows it and the visit is not
+            // counted.
             MySqlConnection myconn = new MySqlConnection(Cls_Common.strConnection);
             try
             {
+                //打开链接
+                Cls_Common.GoToWebPage(uriLink.AbsoluteUri);
+
                 myconn.Open();
                 Int32 nCount;
                 //用以查询访问次数

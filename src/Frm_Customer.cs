@@ -228,7 +228,7 @@ namespace PostAccountManagement
         {
             // Holds the SeqNo for the new row.
             int nTemp = 0;
-            // A name is required. It is also the key used by Modify and Delete.
+            // A name is required.
             if (tb_CustomerName.Text.Trim().Length == 0)
             {
                 MessageBox.Show("请输入客户名称！", "提示");
@@ -259,12 +259,12 @@ namespace PostAccountManagement
                     return;
                 }
                 
-                //检索客户总数
-                cmd.CommandText = "SELECT count(CustomerName) FROM tb_customertable WHERE USERID=?USERID";
+                //检索客户的最大序号
+                cmd.CommandText = "SELECT IFNULL(MAX(SeqNo),0) FROM tb_customertable WHERE USERID=?USERID";
                 cmd.Parameters.Clear();
                 cmd.Parameters.Add("?USERID", Cls_Common.strUserID);
-                // The new SeqNo is one more than the user's current customer count. For example, 4
-                // existing customers give SeqNo 5.
+                // The new SeqNo is one more than the user's highest one, so it stays unique after
+                // a delete. For example, a highest SeqNo of 4 gives SeqNo 5.
                 nTemp = Convert.ToInt32(cmd.ExecuteScalar()) + 1;
                
                 cmd.CommandText = "INSERT INTO tb_customertable(UserID,CustomerName,SeqNo,"
@@ -347,8 +347,9 @@ namespace PostAccountManagement
                     // 建立Command对象
                     MySqlCommand cmd = new MySqlCommand();
                     cmd.Connection = cn;
-                    // Rows are matched by user ID plus the name in the text box, not by the grid
-                    // row. Only the listed fields change; SeqNo and StartDate are kept.
+                    // Rows are matched by user ID plus the name of the picked grid row, the customer
+                    // the confirmation names. Only the listed fields change; SeqNo and StartDate are
+                    // kept.
                     cmd.CommandText = "UPDATE tb_customertable SET PriceTableName =?PriceTableName,DividendsRulesName=?DividendsRulesName,DividendsRulesEdition=?DividendsRulesEdition,"
                                         + "SalesmanName=?SalesmanName,InvoiceNeed=?InvoiceNeed,ZhiKeNameYTO=?ZhiKeNameYTO "
                                         + "WHERE USERID=?USERID AND CustomerName =?CustomerName";
@@ -361,7 +362,7 @@ namespace PostAccountManagement
                     cmd.Parameters.Add("?SalesmanName", cmb_Salesman.SelectedItem.ToString());
                     cmd.Parameters.Add("?InvoiceNeed", cmb_NeedInvoice.SelectedItem.ToString());
                     cmd.Parameters.Add("?ZhiKeNameYTO", tb_ZhiKeNameYTO.Text.Trim() );
-                    cmd.Parameters.Add("?CustomerName", tb_CustomerName.Text.Trim());
+                    cmd.Parameters.Add("?CustomerName", dataGV_Customer.Rows[nRowModify].Cells["客户名称"].Value.ToString());
                     cmd.ExecuteScalar();
 
                     MessageBox.Show("修改成功！", "提示");
@@ -495,7 +496,8 @@ namespace PostAccountManagement
         //删除按钮事件
         private void btn_Delete_Click(object sender, System.EventArgs e)
         {
-            // Deletion also keys on the name in the text box, limited to the current user.
+            // Deletion keys on the name of the picked grid row, as the confirmation shows it, limited
+            // to the current user.
             if (tb_CustomerName.Text.Trim().Length == 0)
             {
                 MessageBox.Show("请选择客户名称！", "提示");
@@ -526,7 +528,7 @@ namespace PostAccountManagement
 
                     cmd.Parameters.Clear();
                     cmd.Parameters.Add("?USERID", Cls_Common.strUserID);
-                    cmd.Parameters.Add("?CustomerName", tb_CustomerName.Text.Trim());
+                    cmd.Parameters.Add("?CustomerName", dataGV_Customer.Rows[nRowModify].Cells["客户名称"].Value.ToString());
                     cmd.ExecuteScalar();
 
                     MessageBox.Show("删除成功！", "提示");

@@ -90,10 +90,6 @@ namespace PostAccountManagement
                 {
                     cmb_Customer.Items.Add(myset.Tables[0].Rows[i]["CustomerName"]);
                 }
-                if (cmb_Customer.Items.Count > 0)
-                {
-                    cmb_Customer.SelectedIndex = 0;
-                }
                 #endregion
 
                 #region 业务员
@@ -112,6 +108,11 @@ namespace PostAccountManagement
                 if (cmb_Salesman.Items.Count > 0)
                 {
                     cmb_Salesman.SelectedIndex = 0;
+                }
+                // 业务员读入后再选客户，以带出该客户的业务员
+                if (cmb_Customer.Items.Count > 0)
+                {
+                    cmb_Customer.SelectedIndex = 0;
                 }
                 #endregion
 
@@ -233,9 +234,16 @@ namespace PostAccountManagement
         public void CompleteWork(object sender, RunWorkerCompletedEventArgs e)
         {
             frmProgressDisplay.Close();
+            // 后台处理在 try 之外出错（如连接失败）时提示，表格保持原样
+            if (e.Error != null)
+            {
+                MessageBox.Show("忽略警告：01014X\n" + e.Error.ToString(), "提示");
+                return;
+            }
             // A save run leaves the grid alone here. btn_Save clears it only when bSaveComplete is
-            // true.
-            if (this.strBackProgressName == "AUTOFIT" || this.strBackProgressName == "COMPUTE")
+            // true. A fit or compute run that failed (its worker set e.Cancel and rolled back its
+            // tb_temp rows) leaves it alone too, so no imported row is lost.
+            if ((this.strBackProgressName == "AUTOFIT" || this.strBackProgressName == "COMPUTE") && !e.Cancelled)
             {
                 DataSet myset = new DataSet();
                 MySqlConnection con = new MySqlConnection(Cls_Common.strConnection);
@@ -245,6 +253,7 @@ namespace PostAccountManagement
                     MySqlCommand cmd = new MySqlCommand();
                     cmd.Connection = con;
                     MySqlDataAdapter adapter = new MySqlDataAdapter(cmd);
+                    nSelectRowNo = -1;
                     dataGV_DataInput.Rows.Clear();
                     // After an auto-fit or auto-compute run the grid is rebuilt from this user's
                     // rows in tb_temp instead of from the cells the worker read.
@@ -348,6 +357,7 @@ namespace PostAccountManagement
                 frmProgressDisplay.ShowDialog();
                 if (bSaveComplete)
                 {
+                    nSelectRowNo = -1;
                     dataGV_DataInput.Rows.Clear();
                     this.btn_InputWeight_NPOI.Enabled = true;
                     this.btn_Query.Enabled = true;
@@ -1057,6 +1067,8 @@ namespace PostAccountManagement
                     cmd.Parameters.Add("?PostNo", dataGV_DataInput.Rows[selectRow].Cells["columnPostNo"].Value.ToString());
                     cmd.ExecuteScalar();
                     dataGV_DataInput.Rows.RemoveAt(selectRow);
+                    // 删除后行号改变，需重新选择运单
+                    nSelectRowNo = -1;
                     MessageBox.Show("删除成功！", "提示");
                 }
                 ShowRowsNum();
@@ -1206,6 +1218,8 @@ namespace PostAccountManagement
                         i++;
                     }
                 }
+                // 清除后行号改变，需重新选择运单
+                nSelectRowNo = -1;
                 MessageBox.Show("清除成功！共清除无重量面单：" + ClearCount.ToString() + " 个！", "提示");
                 ShowRowsNum();
             }
@@ -1241,18 +1255,22 @@ namespace PostAccountManagement
         }
         /// <summary>
         /// Sends the flagged rows to the auto-compute procedure in the same 40000-character batches
-        /// as the save. There is no transaction here, so batches sent before an error stay applied.
+        /// as the save. One transaction covers every batch, so an error rolls back the tb_temp rows
+        /// written before it, and e.Cancel tells CompleteWork to keep the grid.
         /// </summary>
         private void AutoCompute(object sender, DoWorkEventArgs e)
         {
             string strMsg = "";
             int nCount = 0;
             MySqlConnection con = new MySqlConnection(Cls_Common.strConnection);
+            MySqlTransaction sqlTransaction = null;
             try
             {
                 con.Open();
                 MySqlCommand cmd = new MySqlCommand();
                 cmd.Connection = con;
+                sqlTransaction = con.BeginTransaction();
+                cmd.Transaction = sqlTransaction;
                 cmd.CommandText = "pdrZTOandYTOAutoCompute";
                 cmd.CommandType = CommandType.StoredProcedure;
                 strMsg = strMsg + Cls_Common.strUserID + Cls_Common.strFlag;
@@ -1299,13 +1317,18 @@ namespace PostAccountManagement
                     //将进度传送到异步处理类
                     this.bkWorker.ReportProgress((i + 1) * 100 / dataGV_DataInput.Rows.Count);
                 }
+                sqlTransaction.Commit();
             }
             catch (MySqlException mye)
             {
+                if (sqlTransaction != null) sqlTransaction.Rollback();
+                e.Cancel = true;
                 this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：01013S\n" + mye.ToString(), "提示"); });
             }
             catch (Exception ex)
             {
+                if (sqlTransaction != null) sqlTransaction.Rollback();
+                e.Cancel = true;
                 this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：01013X\n" + ex.ToString(), "提示"); });
             }
             finally
@@ -1321,6 +1344,8 @@ namespace PostAccountManagement
             string strMsg = "";
             int nCount = 0;
             MySqlConnection con = new MySqlConnection(Cls_Common.strConnection);
+            // As in AutoCompute, an error rolls back this run's tb_temp rows and sets e.Cancel.
+            MySqlTransaction sqlTransaction = null;
             try
             {
                 //清除十位运单匹配
@@ -1338,6 +1363,8 @@ namespace PostAccountManagement
                 con.Open();
                 MySqlCommand cmd = new MySqlCommand();
                 cmd.Connection = con;
+                sqlTransaction = con.BeginTransaction();
+                cmd.Transaction = sqlTransaction;
                 if (Cls_Common.strExpressCompany == "圆通" || Cls_Common.strExpressCompany == "中通" || Cls_Common.strExpressCompany == "韵达")
                 {
                     // The carriers that import a destination column use one fitting procedure. All
@@ -1384,13 +1411,18 @@ namespace PostAccountManagement
                     //将进度传送到异步处理类
                     this.bkWorker.ReportProgress((i + 1) * 100 / dataGV_DataInput.Rows.Count);
                 }
+                sqlTransaction.Commit();
             }
             catch (MySqlException mye)
             {
+                if (sqlTransaction != null) sqlTransaction.Rollback();
+                e.Cancel = true;
                 this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：01013S\n" + mye.ToString(), "提示"); });
             }
             catch (Exception ex)
             {
+                if (sqlTransaction != null) sqlTransaction.Rollback();
+                e.Cancel = true;
                 this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：01013X\n" + ex.ToString(), "提示"); });
             }
             finally
@@ -1406,14 +1438,7 @@ namespace PostAccountManagement
         //输入重量
         private void btn_InputWeight_NPOI_Click(object sender, EventArgs e)
         {
-            // The import resets the previous state: the query and date picker are locked until a
-            // save succeeds, and the grid and counters start empty.
             bClearTenNumPostZTO = false;
-            this.btn_Query.Enabled = false;
-            this.dateTP_Date.Enabled = false;
-            this.label_RowNum.Text = "0";
-            this.label_RemainNo.Text = "0";
-            dataGV_DataInput.Rows.Clear();
             MySqlConnection con = new MySqlConnection(Cls_Common.strConnection);
             try
             {
@@ -1444,7 +1469,7 @@ namespace PostAccountManagement
                     {
                         // The text after the last dot picks the reader. "xls" uses the legacy
                         // format reader and any other extension the Open XML reader.
-                        if (strExcel.Substring(strExcel.LastIndexOf(".") + 1) == "xls")
+                        if (strExcel.Substring(strExcel.LastIndexOf(".") + 1).ToLower() == "xls")
                         {
                             workbook = new NPOI.HSSF.UserModel.HSSFWorkbook(fs);
                         }
@@ -1459,6 +1484,9 @@ namespace PostAccountManagement
                         // starts on the next row.
                         ISheet sheet = workbook.GetSheetAt(0);
                         IEnumerator rows = sheet.GetRowEnumerator();
+                        // 表头的空格子补成空白单元格，使 Cells 的下标与列号一致
+                        for (int c = 0; c < sheet.GetRow(0).LastCellNum; c++)
+                            if (sheet.GetRow(0).GetCell(c) == null) sheet.GetRow(0).CreateCell(c);
 
                         int PostNoColumn = -1;
                         int PostWeightColumn = -1;
@@ -1625,6 +1653,17 @@ namespace PostAccountManagement
                             return;
                         }
 
+                        // Once a sheet with the required headers is read, the import resets the
+                        // previous state: the query and date picker are locked until a save
+                        // succeeds, and the grid and counters start empty. A refused or cancelled
+                        // import leaves them as they were.
+                        this.btn_Query.Enabled = false;
+                        this.dateTP_Date.Enabled = false;
+                        this.label_RowNum.Text = "0";
+                        this.label_RemainNo.Text = "0";
+                        nSelectRowNo = -1;
+                        dataGV_DataInput.Rows.Clear();
+
                         int LastRow = 0;
                         // Searches from the bottom for the last row whose post number matches
                         // Cls_Common.strPostRegex, so trailing totals or notes are not imported.
@@ -1632,7 +1671,7 @@ namespace PostAccountManagement
                         // do not match.
                         for (int i = sheet.LastRowNum; i > 0; i--)
                         {
-                            if (sheet.GetRow(i).Cells.Count > 0 && Regex.IsMatch(sheet.GetRow(i).GetCell(PostNoColumn).ToString().Trim(), Cls_Common.strPostRegex))
+                            if (sheet.GetRow(i) != null && sheet.GetRow(i).Cells.Count > 0 && sheet.GetRow(i).GetCell(PostNoColumn) != null && Regex.IsMatch(sheet.GetRow(i).GetCell(PostNoColumn).ToString().Trim(), Cls_Common.strPostRegex))
                             {
                                 LastRow = i;
                                 break;
@@ -2004,7 +2043,7 @@ namespace PostAccountManagement
                         strExcel = myOpenFile.FileName;//得到导入EXCEL文件的路径
                         using (FileStream fs = new FileStream(strExcel, FileMode.Open, FileAccess.Read))
                         {
-                            if (strExcel.Substring(strExcel.LastIndexOf(".") + 1) == "xls")
+                            if (strExcel.Substring(strExcel.LastIndexOf(".") + 1).ToLower() == "xls")
                             {
                                 workbook = new NPOI.HSSF.UserModel.HSSFWorkbook(fs);
                             }
@@ -2016,6 +2055,9 @@ namespace PostAccountManagement
                         }
                             ISheet sheet = workbook.GetSheetAt(0);
                             IEnumerator rows = sheet.GetRowEnumerator();
+                            // 表头的空格子补成空白单元格，使 Cells 的下标与列号一致
+                            for (int c = 0; c < sheet.GetRow(0).LastCellNum; c++)
+                                if (sheet.GetRow(0).GetCell(c) == null) sheet.GetRow(0).CreateCell(c);
 
                             int PostNoColumn = -1;
                             int CustomerNameColumn = -1;
@@ -2062,7 +2104,7 @@ namespace PostAccountManagement
                             int LastRow = 0;
                             for (int i = sheet.LastRowNum; i > 0; i--)
                             {
-                                if (sheet.GetRow(i).Cells.Count > 0 && Regex.IsMatch(sheet.GetRow(i).GetCell(PostNoColumn).ToString().Trim(), Cls_Common.strPostRegex))
+                                if (sheet.GetRow(i) != null && sheet.GetRow(i).Cells.Count > 0 && sheet.GetRow(i).GetCell(PostNoColumn) != null && Regex.IsMatch(sheet.GetRow(i).GetCell(PostNoColumn).ToString().Trim(), Cls_Common.strPostRegex))
                                 {
                                     LastRow = i;
                                     break;

@@ -50,11 +50,6 @@ namespace PostAccountManagement
                     cmb_Customer.Items.Add(ds.Tables[0].Rows[i]["CustomerName"]);
                 }
 
-                if (cmb_Customer.Items.Count > 0)
-                {
-                    cmb_Customer.SelectedIndex = 0;
-                }
-
                 // 业务员档
                 cmb_Salesman.Items.Clear();
                 // Removes the customer rows left in Tables[0]; without it the second Fill would
@@ -72,6 +67,12 @@ namespace PostAccountManagement
                 if (cmb_Salesman.Items.Count > 0)
                 {
                     cmb_Salesman.SelectedIndex = 0;
+                }
+
+                // 业务员档读入后再选客户，以带出该客户的业务员
+                if (cmb_Customer.Items.Count > 0)
+                {
+                    cmb_Customer.SelectedIndex = 0;
                 }
             }
             catch (MySql.Data.MySqlClient.MySqlException ex)
@@ -145,6 +146,11 @@ namespace PostAccountManagement
                 }
             }
 
+            if (cmb_Customer.SelectedItem == null || cmb_Salesman.SelectedItem == null)
+            {
+                MessageBox.Show("请选择客户及业务员！", "提示");
+                return;
+            }
             strCustomer = cmb_Customer.SelectedItem.ToString();
             strSalesman = cmb_Salesman.SelectedItem.ToString();
 
@@ -181,6 +187,10 @@ namespace PostAccountManagement
                 {
                     lb_Count.Text = this.rtb_PostNo.Lines.Length.ToString();
                 }
+            }
+            else
+            {
+                lb_Count.Text = "0";
             }
         }
     }

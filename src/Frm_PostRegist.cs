@@ -105,9 +105,9 @@ namespace PostAccountManagement
         }
 
         /// <summary>
-        /// This runs on the worker thread, yet it reads controls directly. It depends on the
-        /// cross-thread check being switched off. Its message boxes are shown on the form's thread
-        /// through Invoke (under Mono a window may only be used on its own thread). Every exit, including
+        /// This runs on the worker thread. It reads the controls, shows its message boxes and closes
+        /// the form on the form's thread through Invoke (under Mono a window may only be used on its
+        /// own thread). Every exit, including
         /// validation returns and caught exceptions, ends DoWork normally, so CompleteWork always
         /// closes the progress dialog.
         /// </summary>
@@ -119,17 +119,28 @@ namespace PostAccountManagement
             Int32 nSeqNo;
 
             MySqlConnection conn = new MySqlConnection(Cls_Common.strConnection);
+            MySqlTransaction tran = null;
             try
             {
+                // 画面的输入在画面的线程上取出
+                string strFrom = "", strTo = "", strCustomer = "", strSalesman = "", strRemarks = "";
+                this.Invoke((MethodInvoker)delegate
+                {
+                    strFrom = this.tb_PostNoFrom.Text.Trim();
+                    strTo = this.tb_PostNoTo.Text.Trim();
+                    strCustomer = cmb_Customer.SelectedItem.ToString();
+                    strSalesman = cmb_Salesman.SelectedItem.ToString();
+                    strRemarks = tb_Remarks.Text.ToString();
+                });
                 #region 面单的统计
-                if (Regex.IsMatch(this.tb_PostNoFrom.Text.Trim(), @"^\d{12,13}$") == false || Regex.IsMatch(this.tb_PostNoTo.Text.Trim(), @"^\d{12,13}$") == false)
+                if (Regex.IsMatch(strFrom, @"^\d{12,13}$") == false || Regex.IsMatch(strTo, @"^\d{12,13}$") == false)
                 {
                     this.Invoke((MethodInvoker)delegate { MessageBox.Show("目前仅支持12位或13位数字的面单编号的登记！", "提示"); });
                     return;
                 }
                 // 12 or 13 digits always fit in Int64.
-                nFrom = Convert.ToInt64(this.tb_PostNoFrom.Text.Trim());
-                nTo = Convert.ToInt64(this.tb_PostNoTo.Text.Trim());
+                nFrom = Convert.ToInt64(strFrom);
+                nTo = Convert.ToInt64(strTo);
                 // The two numbers may be entered in either order.
                 if (nFrom > nTo)
                 {
@@ -138,19 +149,19 @@ namespace PostAccountManagement
                     nFrom = nTo;
                     nTo = nTemp;
                 }
-                // A gap wider than Int32 makes Convert.ToInt32 throw OverflowException. The
-                // generic catch then reports it as 14002X instead of the 1000-limit message.
-                nCount = Convert.ToInt32(nTo - nFrom + 1);
-                if (nCount > 1000)
+                // The count is checked as Int64 before it is converted, so a gap wider than Int32
+                // also gets the 1000-limit message.
+                if (nTo - nFrom + 1 > 1000)
                 {
                     this.Invoke((MethodInvoker)delegate { MessageBox.Show("面单数量超过1000，请重新录入单号！", "提示"); });
                     return;
                 }
+                nCount = Convert.ToInt32(nTo - nFrom + 1);
 
-                // Same-box rule: the upper bound is the next multiple of 1000 above nFrom. For
-                // nFrom 123456789012, 123456789 + 1 gives 123456790000, so nTo may run up to and
-                // including that value. This works together with the 1000-count limit.
-                if (nTo > ((nFrom / 1000) + 1) * 1000)
+                // Same-box rule: nTo must stay below the next multiple of 1000 above nFrom. For
+                // nFrom 123456789012, 123456789 + 1 gives 123456790000, so nTo may run up to
+                // 123456789999. This works together with the 1000-count limit.
+                if (nTo >= ((nFrom / 1000) + 1) * 1000)
                 {
                     this.Invoke((MethodInvoker)delegate { MessageBox.Show("请录入同一箱面单的单号！", "提示"); });
                     return;
@@ -171,6 +182,9 @@ namespace PostAccountManagement
                 conn.Open();
                 MySqlCommand cmd = new MySqlCommand();
                 cmd.Connection = conn;
+                // 登记行、存储过程及日志在一个事务中，出错时全部撤销
+                tran = conn.BeginTransaction();
+                cmd.Transaction = tran;
                 cmd.CommandText = "SELECT MAX(SeqNo) from TB_PostManagement where userid=?UserID";
                 cmd.Parameters.Clear();
                 cmd.Parameters.Add("?USERID", Cls_Common.strUserID);
@@ -184,8 +198,8 @@ namespace PostAccountManagement
                 {
                     nSeqNo = 1;
                 }
-                // The row is written before the procedure runs and no transaction is opened. A
-                // procedure error therefore leaves this row in place.
+                // The row is written before the procedure runs. A procedure error rolls it back
+                // with the rest of the transaction.
                 cmd.CommandText = "INSERT INTO TB_PostManagement(UserID,SeqNo,PostFrom,PostTo,RegistDate,PostCount,ToCustomer,ToSalesman,UsePercent,UseCount,UnusePost,Remarks) VALUES(?UserID,?SeqNo,?PostFrom,?PostTo,?RegistDate,?PostCount,?ToCustomer,?ToSalesman,?UsePercent,?UseCount,?UnusePost,?Remarks)";
                 cmd.Parameters.Clear();
                 cmd.Parameters.Add("?UserID", Cls_Common.strUserID);
@@ -194,12 +208,12 @@ namespace PostAccountManagement
                 cmd.Parameters.Add("?PostTo", nTo.ToString());
                 cmd.Parameters.Add("?RegistDate", Cls_Common.GetDBDateTime());
                 cmd.Parameters.Add("?PostCount", nCount.ToString());
-                cmd.Parameters.Add("?ToCustomer", cmb_Customer.SelectedItem.ToString());
-                cmd.Parameters.Add("?ToSalesman", cmb_Salesman.SelectedItem.ToString());
+                cmd.Parameters.Add("?ToCustomer", strCustomer);
+                cmd.Parameters.Add("?ToSalesman", strSalesman);
                 cmd.Parameters.Add("?UsePercent", "0");
                 cmd.Parameters.Add("?UseCount", "0");
                 cmd.Parameters.Add("?UnusePost", strUnusePost);
-                cmd.Parameters.Add("?Remarks", tb_Remarks.Text.ToString());
+                cmd.Parameters.Add("?Remarks", strRemarks);
                 cmd.ExecuteNonQuery();
                 #endregion
 
@@ -211,8 +225,8 @@ namespace PostAccountManagement
                 cmd.CommandType = CommandType.StoredProcedure;
                 //生成存储过程过程所需字符串
                 //用户编号-登记时间-操作流水号,客户-业务员-面单1|面单2……面单N
-                strMsg = Cls_Common.strUserID + Cls_Common.strFlag + nSeqNo.ToString() + Cls_Common.strFlag + Cls_Common.GetDBDateTime().ToString() + Cls_Common.strFlag + cmb_Customer.SelectedItem.ToString() + Cls_Common.strFlag;
-                strMsg += cmb_Salesman.SelectedItem.ToString() + Cls_Common.strFlag;
+                strMsg = Cls_Common.strUserID + Cls_Common.strFlag + nSeqNo.ToString() + Cls_Common.strFlag + Cls_Common.GetDBDateTime().ToString() + Cls_Common.strFlag + strCustomer + Cls_Common.strFlag;
+                strMsg += strSalesman + Cls_Common.strFlag;
                 for (nCnt = nFrom; nCnt <= nTo; nCnt++)
                 {
                     // Integer percent of numbers appended so far. With 250 numbers, the 50th
@@ -235,7 +249,7 @@ namespace PostAccountManagement
                 #region 记录操作日志
                 string strLogInfo;
                 strLogInfo = "登记 " + nFrom.ToString() + " 至 " + nTo.ToString() + " 的面单！";
-                strLogInfo = strLogInfo + "客户-" + cmb_Customer.SelectedItem.ToString() + ",业务员-" + cmb_Salesman.SelectedItem.ToString() + "。";
+                strLogInfo = strLogInfo + "客户-" + strCustomer + ",业务员-" + strSalesman + "。";
                 cmd.CommandText = "INSERT INTO TB_OperatingLog(UserID,LogInNo,OptTime,OptForm,OptContent) VALUES(?UserID,?LogInNo,?OptTime,?OptForm,?OptContent)";
                 cmd.CommandType = CommandType.Text;
                 cmd.Parameters.Clear();
@@ -246,18 +260,24 @@ namespace PostAccountManagement
                 cmd.Parameters.Add("?OptContent", strLogInfo);
                 cmd.ExecuteNonQuery();
                 #endregion
+                tran.Commit();
 
-                this.Invoke((MethodInvoker)delegate { MessageBox.Show("登记成功！", "提示"); });
-                DialogResult = DialogResult.OK;
-                this.Close();
+                this.Invoke((MethodInvoker)delegate
+                {
+                    MessageBox.Show("登记成功！", "提示");
+                    DialogResult = DialogResult.OK;
+                    this.Close();
+                });
 
             }
             catch (MySqlException ex)
             {
+                if (tran != null) tran.Rollback();
                 this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：14002S\n" + ex, "提示"); });
             }
             catch (Exception ex)
             {
+                if (tran != null) tran.Rollback();
                 this.Invoke((MethodInvoker)delegate { MessageBox.Show("忽略警告：14002X\n" + ex, "提示"); });
             }
             finally

@@ -62,11 +62,10 @@ namespace PostAccountManagement
 
                 foreach (DataGridViewRow row in dataGV_TransferFee.Rows)
                 {
-                    // Cells are looked up by the SQL aliases 重量 and 中转费. A NULL weight or fee in
-                    // any row throws here, which skips the totals labels and the log insert and
-                    // shows the 03001X message.
-                    dmlTotalWeight += Convert.ToDecimal(row.Cells["重量"].Value);
-                    dmlTransferFee += Convert.ToDecimal(row.Cells["中转费"].Value);
+                    // Cells are looked up by the SQL aliases 重量 and 中转费. A NULL weight or fee
+                    // counts as 0.
+                    dmlTotalWeight += Cls_Common.DBValueToDecimal(row.Cells["重量"].Value);
+                    dmlTransferFee += Cls_Common.DBValueToDecimal(row.Cells["中转费"].Value);
                 }
                 lb_TotalTransferFee.Text = dmlTransferFee.ToString();
                 lb_TotalWeight.Text = dmlTotalWeight.ToString();
@@ -247,7 +246,7 @@ namespace PostAccountManagement
                     {
                         cell = row.CreateCell(colIndex + 1);                        
                         cell.CellStyle = style;
-                        if (dataGV_TransferFee[colIndex, rowIndex].Value != null)
+                        if (dataGV_TransferFee[colIndex, rowIndex].Value != null && dataGV_TransferFee[colIndex, rowIndex].Value != DBNull.Value)
                         {
                             // Weight and fee are found by header text, which comes from the SQL
                             // aliases. They are written as numbers so the sheet can sum them, and
@@ -507,7 +506,7 @@ namespace PostAccountManagement
                        
                         cell.CellStyle = style;
                         
-                        if (dataGV_TransferFee[colIndex, rowIndex].Value != null)
+                        if (dataGV_TransferFee[colIndex, rowIndex].Value != null && dataGV_TransferFee[colIndex, rowIndex].Value != DBNull.Value)
                         {
                             if (dataGV_TransferFee.Columns[colIndex].HeaderText == "重量" ||
                                 dataGV_TransferFee.Columns[colIndex].HeaderText == "中转费")
@@ -550,7 +549,7 @@ namespace PostAccountManagement
                         
                         cell.CellStyle = style;                        
                         
-                        if (dataGV_TransferFee[colIndex, rowIndex + iSplit].Value != null)
+                        if (dataGV_TransferFee[colIndex, rowIndex + iSplit].Value != null && dataGV_TransferFee[colIndex, rowIndex + iSplit].Value != DBNull.Value)
                         {
                             if (dataGV_TransferFee.Columns[colIndex].HeaderText == "重量" ||
                                 dataGV_TransferFee.Columns[colIndex].HeaderText == "中转费")

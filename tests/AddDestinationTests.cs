@@ -92,6 +92,38 @@ namespace PostAccountManagement.Tests
         }
 
         [Fact]
+        public void AFailedSaveKeepsNoRowAndAnAddIsSavedOnlyFromItsOwnTab()
+        {
+            const string strDestn = "新目的地i14";
+            try
+            {
+                Ui.SignIn();
+                var frm = Ui.Show(() => new Frm_AddDestination());
+                Ui.Get<TextBox>(frm, "tb_NewDestination").Text = strDestn;
+                Assert.Empty(Ui.Click(frm, "btn_Add"));
+                // 中转费的价格超出 DECIMAL(12,2)：价格表各行已插入后，中转费表的插入被拒绝
+                var gridFee = Ui.Get<DataGridView>(frm, "dataGV_TransferFee");
+                Assert.Empty(Edit(gridFee, gridFee.Rows.Count - 1, "整续重", "99999999999"));
+                var texts = Ui.Click(frm, "btn_Save", "Yes");
+                Assert.Equal(2, texts.Count);
+                Assert.StartsWith("忽略警告：19002S", texts[1]);
+                Assert.Equal(0, Count("tb_pricetable", strDestn) + Count("tb_transferfeetable", strDestn));
+
+                // 可以重新新增；换页后（表格已清空）不能保存
+                Assert.Empty(Ui.Click(frm, "btn_Add"));
+                Assert.True(Ui.Get<Button>(frm, "btn_Save").Enabled);
+                Ui.Get<TabControl>(frm, "tabControl1").SelectedIndex = 1;
+                Assert.False(Ui.Get<Button>(frm, "btn_Save").Enabled);
+                frm.Dispose();
+            }
+            finally
+            {
+                Db.Exec("DELETE FROM tb_pricetable WHERE UserID='demo' AND Destination=?p0", strDestn);
+                Db.Exec("DELETE FROM tb_transferfeetable WHERE UserID='demo' AND Destination=?p0", strDestn);
+            }
+        }
+
+        [Fact]
         public void EmptyOrExistingDestinationIsRefused()
         {
             Ui.SignIn();

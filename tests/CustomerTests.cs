@@ -79,6 +79,40 @@ namespace PostAccountManagement.Tests
         }
 
         [Fact]
+        public void ModifyAndDeleteActOnThePickedRowNotOnTheNameBox()
+        {
+            string strSql = "INSERT INTO tb_customertable(UserID,CustomerName,SeqNo,PriceTableName,DividendsRulesName,DividendsRulesEdition,SalesmanName,InvoiceNeed) "
+                + "VALUES('demo',?p0,91,'标准价格表','单件定额','1','张三','否')";
+            Db.Exec(strSql, "客户丙i14");
+            Db.Exec(strSql, "客户丁i14");
+            try
+            {
+                var frm = Open();
+                var tbName = Ui.Get<TextBox>(frm, "tb_CustomerName");
+                var grid = Grid(frm);
+                Func<int> rowOfPicked = () => grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells["客户名称"].Value == "客户丙i14").Index;
+                Assert.Empty(Ui.Click(frm, "btn_Query"));
+                ClickRow(grid, rowOfPicked());
+                tbName.Text = "客户丁i14";
+                Ui.Get<ComboBox>(frm, "cmb_NeedInvoice").SelectedItem = "是";
+                Assert.Equal(new[] { "确定要修改客户：客户丙i14 的信息吗？", "修改成功！" }, Ui.Click(frm, "btn_Modify", "Yes"));
+                Assert.Equal("是", Db.Scalar("SELECT InvoiceNeed FROM tb_customertable WHERE UserID='demo' AND CustomerName='客户丙i14'"));
+                Assert.Equal("否", Db.Scalar("SELECT InvoiceNeed FROM tb_customertable WHERE UserID='demo' AND CustomerName='客户丁i14'"));
+
+                ClickRow(grid, rowOfPicked());
+                tbName.Text = "客户丁i14";
+                Assert.Equal(new[] { "确定要删除客户：客户丙i14 的信息吗？", "删除成功！" }, Ui.Click(frm, "btn_Delete", "Yes"));
+                Assert.Equal(0, Count("客户丙i14"));
+                Assert.Equal(1, Count("客户丁i14"));
+                frm.Dispose();
+            }
+            finally
+            {
+                Db.Exec("DELETE FROM tb_customertable WHERE UserID='demo' AND CustomerName IN ('客户丙i14','客户丁i14')");
+            }
+        }
+
+        [Fact]
         public void EmptyOrExistingNameIsRefused()
         {
             Db.Exec("INSERT INTO tb_customertable(UserID,CustomerName,SeqNo,PriceTableName,DividendsRulesName,DividendsRulesEdition,SalesmanName,InvoiceNeed) "

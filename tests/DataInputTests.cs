@@ -183,6 +183,8 @@ namespace PostAccountManagement.Tests
             Assert.Null(Row(frm, "7730000000021"));
             Assert.Equal(nRows - 1, Grid(frm).Rows.Count);
             Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM tb_postitem WHERE UserID='demo' AND PostNo='7730000000021'"));
+            // 删除后需重新选择运单
+            Assert.Equal(new[] { "请先选择运单！" }, Ui.Click(frm, "btn_Modify"));
             frm.Dispose();
         }
 

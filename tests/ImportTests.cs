@@ -106,7 +106,8 @@ namespace PostAccountManagement.Tests
                 new object[] { "442000000001", "2026-01-05 08:05:00", 1.2, 1.5, "江苏i4苏州分部" },
                 new object[] { "442000000002", "2026-01-05 09:00:00", 2.5, 0.8, "北京朝阳" },
                 new object[] { "442000000003", "2026-01-05 10:00:00", 0.5, 0.5, "不明网点" },
-                new object[] { "合计", null, 4.2, 2.8, null });
+                new object[] { "合计", null, 4.2, 2.8, null },
+                new object[] { null, null, 4.2, 2.8, null });
             var frm = Open("圆通");
             try
             {
@@ -187,7 +188,6 @@ namespace PostAccountManagement.Tests
                 Assert.Equal("四川", Cell(rows["444000000004"], "columnDestination"));
 
                 // 韵达客户：列表中的单号得到所选的客户及业务员
-                // 画面打开时选中的第一个客户不带出其业务员，所以选排在后面的客户
                 Customer("i4韵达新客户", "", 43);
                 Form dialog = null;
                 var texts = Ui.Answer(() => Ui.Get<Button>(frm, "btn_YDCustomer").PerformClick(), f =>
@@ -206,6 +206,55 @@ namespace PostAccountManagement.Tests
                 Assert.Equal("i4韵达新客户", Cell(rows["444000000002"], "columnCustomer"));
                 Assert.Equal("i4韵达新客户", Cell(rows["444000000003"], "columnCustomer"));
                 Assert.Equal("i4王五", Cell(rows["444000000003"], "columnSalesman"));
+            }
+            finally { Close(frm); }
+        }
+
+        [Fact]
+        public void YundaCustomerListShowsTheFirstCustomersSalesmanAndNeedsACustomer()
+        {
+            Ui.SignIn();
+            Db.Exec("INSERT IGNORE INTO tb_salesmantable(UserID,SalesmanName,SeqNo) VALUES('demo','i14业务员',99)");
+            Db.Exec("INSERT IGNORE INTO tb_customertable(UserID,CustomerName,SeqNo,PriceTableName,DividendsRulesName,DividendsRulesEdition,SalesmanName) VALUES('demo','i14首位客户',-1,'标准价格表','单件定额','1','i14业务员')");
+            string strUserID = Cls_Common.strUserID;
+            try
+            {
+                var frm = Ui.Show(() => new Frm_FitYDCustomer());
+                Assert.Equal("i14首位客户", Ui.Get<ComboBox>(frm, "cmb_Customer").SelectedItem);
+                Assert.Equal("i14业务员", Ui.Get<ComboBox>(frm, "cmb_Salesman").SelectedItem);
+                frm.Dispose();
+                // 没有客户及业务员的用户
+                Cls_Common.strUserID = "i14无客户";
+                frm = Ui.Show(() => new Frm_FitYDCustomer());
+                Ui.Get<RichTextBox>(frm, "rtb_PostNo").Text = "444000000001";
+                Assert.Equal(new[] { "请选择客户及业务员！" }, Ui.Click(frm, "btn_SetCustomer"));
+                frm.Dispose();
+            }
+            finally
+            {
+                Cls_Common.strUserID = strUserID;
+                Db.Exec("DELETE FROM tb_customertable WHERE UserID='demo' AND CustomerName='i14首位客户'");
+                Db.Exec("DELETE FROM tb_salesmantable WHERE UserID='demo' AND SalesmanName='i14业务员'");
+            }
+        }
+
+        [Fact]
+        public void AFitThatFailsKeepsTheImportedRows()
+        {
+            // 第 3 行的重量超出 DECIMAL(12,2)：匹配在前两行写入 tb_temp 后失败
+            string strPath = MakeSheet("fitfails.xls",
+                new object[] { "运单号码", "揽收时间", "揽收重量", "派件网点" },
+                new object[] { "448000000001", "2026-01-05 08:05:00", 1.0, "上海" },
+                new object[] { "448000000002", "2026-01-05 08:05:00", 1.0, "上海" },
+                new object[] { "448000000003", "2026-01-05 08:05:00", 12345678901, "上海" });
+            var frm = Open("圆通");
+            try
+            {
+                var texts = Import(frm, strPath);
+                Assert.Single(texts);
+                Assert.StartsWith("忽略警告：01013S", texts[0]);
+                Assert.Equal(3, Grid(frm).Count);
+                Assert.Equal(0L, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM tb_temp WHERE UserID='demo'")));
             }
             finally { Close(frm); }
         }

@@ -49,6 +49,33 @@ namespace PostAccountManagement.Tests
             frm.Dispose();
         }
 
+        [Fact]
+        public void ARegistrationWhoseProcedureFailsLeavesNoBox()
+        {
+            var frm = Open();
+            long nBoxes = Count("tb_postmanagement");
+            // 下一箱序号下已有该箱中的一个单号：存储过程插入到它时失败
+            int nNextSeqNo = Convert.ToInt32(Db.Scalar("SELECT IFNULL(MAX(SeqNo),0) FROM tb_postmanagement WHERE UserID='demo'")) + 1;
+            Db.Exec("INSERT INTO tb_postrelease(UserID,PostNo,SeqNo,ReleaseTime) VALUES('demo','441000002005',?p0,NOW())", nNextSeqNo);
+            try
+            {
+                Ui.Get<ComboBox>(frm, "cmb_Customer").SelectedItem = "i4登记客户";
+                Ui.Get<TextBox>(frm, "tb_PostNoFrom").Text = "441000002001";
+                Ui.Get<TextBox>(frm, "tb_PostNoTo").Text = "441000002010";
+                var texts = Ui.Click(frm, "btn_Regist");
+                Assert.Single(texts);
+                Assert.StartsWith("忽略警告：14002S", texts[0]);
+                Assert.Equal(nBoxes, Count("tb_postmanagement"));
+                Assert.Equal(1L, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM tb_postrelease WHERE UserID='demo' AND PostNo LIKE '44100000200%'")));
+                Assert.True(frm.Visible);
+                frm.Dispose();
+            }
+            finally
+            {
+                Db.Exec("DELETE FROM tb_postrelease WHERE UserID='demo' AND PostNo LIKE '4410000020%'");
+            }
+        }
+
         [Theory]
         [InlineData("44100000001", "441000000010", "目前仅支持12位或13位数字的面单编号的登记！")]
         [InlineData("441000000001", "441000001001", "面单数量超过1000，请重新录入单号！")]

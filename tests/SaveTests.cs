@@ -84,6 +84,15 @@ namespace PostAccountManagement.Tests
             Assert.Equal(2, Ui.Get<DataGridView>(frm, "dataGV_DataInput").Rows.Count);
             Assert.Null(Weight("6200000021"));
             Assert.Equal(nBefore, Remaind());
+
+            // 连不上数据库时也提示，表格保持原样
+            string strConnection = Cls_Common.strConnection;
+            Cls_Common.strConnection = System.Text.RegularExpressions.Regex.Replace(strConnection, "Database=[^;]*", "Database=i14_no_such_db");
+            try { texts = Ui.Click(frm, "btn_Save", "OK", "OK"); }
+            finally { Cls_Common.strConnection = strConnection; }
+            Assert.Equal(2, texts.Count);
+            Assert.StartsWith("忽略警告：01014X", texts[1]);
+            Assert.Equal(2, Ui.Get<DataGridView>(frm, "dataGV_DataInput").Rows.Count);
             frm.Dispose();
         }
 
