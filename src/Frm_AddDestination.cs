@@ -166,11 +166,12 @@ namespace PostAccountManagement
             // 在创建新目的地前 先清空原有数据
             dataGV_TransferFee.Rows.Clear();
             // The grids are emptied and locked before any database work. A rejected or failed add
-            // then leaves nothing to edit, and Save stays disabled, because it is only enabled at
-            // the end of the success path.
+            // then leaves nothing to edit, and Save stays disabled, because it is enabled again only
+            // at the end of the success path.
             dataGV_TransferFee.ReadOnly = true;
             dataGV_PriceTable.Rows.Clear();
             dataGV_PriceTable.ReadOnly = true;
+            btn_Save.Enabled = false;
 
 
             MySqlConnection cn = new MySqlConnection(Cls_Common.strConnection);

@@ -92,7 +92,7 @@ namespace PostAccountManagement.Tests
         }
 
         [Fact]
-        public void AFailedSaveKeepsNoRowAndAnAddIsSavedOnlyFromItsOwnTab()
+        public void AFailedSaveKeepsNoRowAndSaveNeedsTheAddedRows()
         {
             const string strDestn = "新目的地i14";
             try
@@ -109,10 +109,15 @@ namespace PostAccountManagement.Tests
                 Assert.StartsWith("忽略警告：19002S", texts[1]);
                 Assert.Equal(0, Count("tb_pricetable", strDestn) + Count("tb_transferfeetable", strDestn));
 
-                // 可以重新新增；换页后（表格已清空）不能保存
+                // 可以重新新增；换页后或再次新增被拒绝后（表格已清空）不能保存
                 Assert.Empty(Ui.Click(frm, "btn_Add"));
                 Assert.True(Ui.Get<Button>(frm, "btn_Save").Enabled);
                 Ui.Get<TabControl>(frm, "tabControl1").SelectedIndex = 1;
+                Assert.False(Ui.Get<Button>(frm, "btn_Save").Enabled);
+                Ui.Get<TabControl>(frm, "tabControl1").SelectedIndex = 0;
+                Assert.Empty(Ui.Click(frm, "btn_Add"));
+                Ui.Get<TextBox>(frm, "tb_NewDestination").Text = "北京";
+                Assert.Equal(new[] { "中转费表中已存在该目的地，请重新输入！" }, Ui.Click(frm, "btn_Add"));
                 Assert.False(Ui.Get<Button>(frm, "btn_Save").Enabled);
                 frm.Dispose();
             }
