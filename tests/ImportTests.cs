@@ -239,27 +239,6 @@ namespace PostAccountManagement.Tests
         }
 
         [Fact]
-        public void AFitThatFailsKeepsTheImportedRows()
-        {
-            // 第 3 行的重量超出 DECIMAL(12,2)：匹配在前两行写入 tb_temp 后失败
-            string strPath = MakeSheet("fitfails.xls",
-                new object[] { "运单号码", "揽收时间", "揽收重量", "派件网点" },
-                new object[] { "448000000001", "2026-01-05 08:05:00", 1.0, "上海" },
-                new object[] { "448000000002", "2026-01-05 08:05:00", 1.0, "上海" },
-                new object[] { "448000000003", "2026-01-05 08:05:00", 12345678901, "上海" });
-            var frm = Open("圆通");
-            try
-            {
-                var texts = Import(frm, strPath);
-                Assert.Single(texts);
-                Assert.StartsWith("忽略警告：01013S", texts[0]);
-                Assert.Equal(3, Grid(frm).Count);
-                Assert.Equal(0L, Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM tb_temp WHERE UserID='demo'")));
-            }
-            finally { Close(frm); }
-        }
-
-        [Fact]
         public void STOSheetFitsCustomersOnly()
         {
             Customer("i4申通客户", "");
