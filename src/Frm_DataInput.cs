@@ -791,7 +791,7 @@ namespace PostAccountManagement
                 }
                 else
                 {
-                    dStandardPrice = new decimal(0);
+                    dStandardPrice = 0;
                 }
                 dataGV_DataInput.Rows[nSelectRowNo].Cells["ColumnStandardPrice"].Value = dStandardPrice;
                 // A zero actual price is replaced by the standard price. This has to happen before
@@ -811,7 +811,7 @@ namespace PostAccountManagement
                 cmd.Parameters.Add("?DividendsRulesName", sDividendsRules);
                 cmd.Parameters.Add("?DividendsRulesEdition", sDividendsRulesEdition);
                 adapter.Fill(myset);
-                decimal dDividends = new decimal(0);
+                decimal dDividends = 0;
                 // The rule row for this name and edition must exist with numeric Para1 and Para2.
                 // Otherwise Rows[0] or the conversion throws, the catch reports it, and the cells
                 // from here on keep their old values.
@@ -856,7 +856,7 @@ namespace PostAccountManagement
                 // here. Any other value, including empty, gives 0.
                 if (sInvoice == "是")
                 {
-                    dataGV_DataInput.Rows[nSelectRowNo].Cells["ColumnInvoiceFee"].Value = Convert.ToDecimal(dataGV_DataInput.Rows[nSelectRowNo].Cells["columnActPrice"].Value) * Convert.ToDecimal(Cls_Common.dmlInvoicePercent / 100);
+                    dataGV_DataInput.Rows[nSelectRowNo].Cells["ColumnInvoiceFee"].Value = Convert.ToDecimal(dataGV_DataInput.Rows[nSelectRowNo].Cells["columnActPrice"].Value) * (Cls_Common.dmlInvoicePercent / 100);
                 }
                 else
                 {
@@ -868,7 +868,7 @@ namespace PostAccountManagement
                 #region 中转费计算
                 // Stays 0 when transfer fees are switched off or no table row matches the
                 // destination.
-                decimal d = new decimal(0);
+                decimal dTransferFee = 0;
                 if (Cls_Common.nComputeTransferFee != 0)
                 {
                     // Example for the first two bands, with FirstWeightStandard 1, FreeWeight 0.2,
@@ -880,42 +880,42 @@ namespace PostAccountManagement
                         {
                             if (dWeight > 0 && dWeight <= Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["FirstWeightStandard"]) / 2)//首重的50%
                             {
-                                d = Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["FirstHalfWeight"]);
+                                dTransferFee = Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["FirstHalfWeight"]);
                             }
                             else if (dWeight > Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["FirstWeightStandard"]) / 2 && dWeight <= Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["FirstWeightStandard"]) + Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["FreeWeight"]))
                             {
-                                d = Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["FirstWeight"]);
+                                dTransferFee = Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["FirstWeight"]);
                             }
                             else
                             {
-                                d = d + Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["FirstWeight"]);
+                                dTransferFee = dTransferFee + Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["FirstWeight"]);
                                 // Above the free band, each whole unit past FirstWeightStandard
                                 // adds WholeWeight. With WholeWeight 3, weight 2.3 adds floor(1.3)
                                 // × 3 = 3 to FirstWeight 8.
-                                d = d + (Math.Floor(dWeight - Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["FirstWeightStandard"])) * Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["WholeWeight"]));
+                                dTransferFee = dTransferFee + (Math.Floor(dWeight - Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["FirstWeightStandard"])) * Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["WholeWeight"]));
                                 // The fraction of the weight itself is charged next: up to 0.5
                                 // adds HalfWeight, above 0.5 adds WholeWeight, and none adds
                                 // nothing. With HalfWeight 2, weight 2.3 totals 8 + 3 + 2 = 13 and
                                 // weight 2.7 totals 8 + 3 + 3 = 14.
                                 if (dWeight - Math.Floor(dWeight) <= 0.5m && dWeight - Math.Floor(dWeight) > 0)
                                 {
-                                    d = d + Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["HalfWeight"]);
+                                    dTransferFee = dTransferFee + Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["HalfWeight"]);
                                 }
                                 else if (dWeight - Math.Floor(dWeight) > 0.5m)
                                 {
-                                    d = d + Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["WholeWeight"]);
+                                    dTransferFee = dTransferFee + Convert.ToDecimal(Cls_Common.dsetTransferFee.Tables[0].Rows[i]["WholeWeight"]);
                                 }
                             }
                         }
                     }
                 }
-                dataGV_DataInput.Rows[nSelectRowNo].Cells["ColumnTransferFee"].Value = d;
+                dataGV_DataInput.Rows[nSelectRowNo].Cells["ColumnTransferFee"].Value = dTransferFee;
                 #endregion
 
                 #region 净利润计算
                 // Net income is the actual price minus commission, transfer fee, invoice fee and
                 // Cls_Common.dmlPostPrice. Example: 12 − 1.2 − 3 − 0 − 1.5 = 6.3.
-                decimal dNetIncome = Convert.ToDecimal(dataGV_DataInput.Rows[nSelectRowNo].Cells["columnActPrice"].Value) - dDividends - d;
+                decimal dNetIncome = Convert.ToDecimal(dataGV_DataInput.Rows[nSelectRowNo].Cells["columnActPrice"].Value) - dDividends - dTransferFee;
                 dNetIncome = dNetIncome - Convert.ToDecimal(dataGV_DataInput.Rows[nSelectRowNo].Cells["ColumnInvoiceFee"].Value) - Cls_Common.dmlPostPrice;
                 dataGV_DataInput.Rows[nSelectRowNo].Cells["ColumnNetIncome"].Value = dNetIncome;
                 #endregion
@@ -948,9 +948,9 @@ namespace PostAccountManagement
         /// <param name="e"></param>
         private void btn_Add_Click(object sender, EventArgs e)
         {
-            string Customer = "";
+            string strCustomer = "";
             string strSalesMan = "";
-            string dLoadTime = "";
+            string strReleaseTime = "";
             Frm_AddPost frm = new Frm_AddPost();
             if (frm.ShowDialog() == DialogResult.OK)
             {
@@ -973,12 +973,10 @@ namespace PostAccountManagement
                     adapter.Fill(dset);
                     if (dset.Tables[0].Rows.Count > 0)
                     {
-                        Customer = Convert.ToString(dset.Tables[0].Rows[0]["CustomerName"]);
+                        strCustomer = Convert.ToString(dset.Tables[0].Rows[0]["CustomerName"]);
                         strSalesMan = Convert.ToString(dset.Tables[0].Rows[0]["Salesman"]);
-                        DateTime da = Convert.ToDateTime(dset.Tables[0].Rows[0]["ReleaseTime"]);
-                        // dLoadTime holds the release time and goes into columnReleaseTime. The
-                        // dialog's time goes into columnLoadTime.
-                        dLoadTime = da.ToString();
+                        DateTime dtReleaseTime = Convert.ToDateTime(dset.Tables[0].Rows[0]["ReleaseTime"]);
+                        strReleaseTime = dtReleaseTime.ToString();
                     }
                 }
                 catch (MySqlException mye)
@@ -1006,13 +1004,13 @@ namespace PostAccountManagement
                                                 frm.dmlWeight,
                                                 "",
                                                 "",
-                                                Customer,
+                                                strCustomer,
                                                 strSalesMan,
                                                 "",
                                                 "",
                                                 "",
                                                 frm.dTime,
-                                                dLoadTime,
+                                                strReleaseTime,
                                                 "",
                                                 "",
                                                 "",
@@ -1110,7 +1108,6 @@ namespace PostAccountManagement
         private void btn_Query_Click(object sender, EventArgs e)
         {
             // Import is disabled after a query and re-enabled only after a successful save.
-            this.btn_InputWeight_NPOI.Enabled = false;
             this.btn_InputWeight_NPOI.Enabled = false;
             nSelectRowNo = -1;
             dataGV_DataInput.Rows.Clear();
@@ -1492,8 +1489,8 @@ namespace PostAccountManagement
                         int PostWeightColumn = -1;
                         int InPostTimeColumn = -1;
                         int DestinationColumn = -1;
-                        int InputDestinationColumn = -1;
-                        int outletCode = -1;
+                        int InputWeightColumn = -1;
+                        int OutletColumn = -1;
                         int nRemindCount = 0;
                         for (int j = 0; j < sheet.GetRow(0).Cells.Count; j++)
                         {
@@ -1560,7 +1557,7 @@ namespace PostAccountManagement
                                         }
                                         if (sheet.GetRow(0).Cells[j].StringCellValue == "输入重量")
                                         {
-                                            InputDestinationColumn = j;
+                                            InputWeightColumn = j;
                                         }
                                         break;
                                     }
@@ -1584,7 +1581,7 @@ namespace PostAccountManagement
                                         }
                                         if (sheet.GetRow(0).Cells[j].StringCellValue == "签收网点")
                                         {
-                                            outletCode = j;
+                                            OutletColumn = j;
                                         }
                                         break;
                                     }
@@ -1606,49 +1603,49 @@ namespace PostAccountManagement
                                     }
                             }
                         }
-                        // When a required header for the current carrier is missing, fl stops the
-                        // import before any row is added.
-                        bool fl = false;
+                        // When a required header for the current carrier is missing, blnMissingColumn
+                        // stops the import before any row is added.
+                        bool blnMissingColumn = false;
                         switch (Cls_Common.strExpressCompany)
                         {
                             case "申通":
                                 if (PostNoColumn == -1 || PostWeightColumn == -1 || InPostTimeColumn == -1)
                                 {
                                     MessageBox.Show("请导入含有《运单编号，重量，录入时间》三项信息的表格!", "提示");
-                                    fl = true;
+                                    blnMissingColumn = true;
                                 }
                                 break;
                             case "韵达":
                                 if (PostNoColumn == -1 || PostWeightColumn == -1 || InPostTimeColumn == -1 || DestinationColumn == -1)
                                 {
                                     MessageBox.Show("请导入含有《运单号，结算重量，结算日期，目的城市》四项信息的表格!", "提示");
-                                    fl = true;
+                                    blnMissingColumn = true;
                                 }
                                 break;
                             case "圆通":
                                 if (PostNoColumn == -1 || PostWeightColumn == -1 || InPostTimeColumn == -1 || DestinationColumn == -1)
                                 {
                                     MessageBox.Show("请导入含有《运单号码，揽收重量，揽收时间，派件网点》四项信息的表格!", "提示");
-                                    fl = true;
+                                    blnMissingColumn = true;
                                 }
                                 break;
                             case "中通":
-                                if (PostNoColumn == -1 || PostWeightColumn == -1 || InPostTimeColumn == -1 || DestinationColumn == -1 || outletCode == -1)
+                                if (PostNoColumn == -1 || PostWeightColumn == -1 || InPostTimeColumn == -1 || DestinationColumn == -1 || OutletColumn == -1)
                                 {
                                     MessageBox.Show("请导入含有《运单编号，最大重量，揽件时间，签收省份，签收网点》五项信息的表格!", "提示");
-                                    fl = true;
+                                    blnMissingColumn = true;
                                 }
                                 break;
                             default:
                                 if (PostNoColumn == -1 || PostWeightColumn == -1 || InPostTimeColumn == -1)
                                 {
                                     MessageBox.Show("请导入含有《运单编号，重量，发件时间》三项信息的表格!", "提示");
-                                    fl = true;
+                                    blnMissingColumn = true;
                                 }
                                 break;
                         }
 
-                        if (fl == true)
+                        if (blnMissingColumn == true)
                         {
                             return;
                         }
@@ -1681,9 +1678,9 @@ namespace PostAccountManagement
                         {
                             bool blnPostWeight = false;
                             decimal ldecWeight = 0;
-                            // InputDestinationColumn is set from a second weight header, not a
-                            // destination header. It is compared with the collected weight column.
-                            if (InputDestinationColumn > 0)
+                            // InputWeightColumn, the second weight header, is compared with the
+                            // collected weight column.
+                            if (InputWeightColumn > 0)
                             {
                                 blnPostWeight = true;
                             }
@@ -1694,13 +1691,13 @@ namespace PostAccountManagement
                                 // weights is used. For example, 1.2 and 1.5 gives 1.5.
                                 if (blnPostWeight)// 两个重量都存在时取较大的一个
                                 {
-                                    if (Convert.ToDecimal(sheet.GetRow(rowno).GetCell(PostWeightColumn).ToString()) > Convert.ToDecimal(sheet.GetRow(rowno).GetCell(InputDestinationColumn).ToString()))
+                                    if (Convert.ToDecimal(sheet.GetRow(rowno).GetCell(PostWeightColumn).ToString()) > Convert.ToDecimal(sheet.GetRow(rowno).GetCell(InputWeightColumn).ToString()))
                                     {
                                         ldecWeight = Convert.ToDecimal(sheet.GetRow(rowno).GetCell(PostWeightColumn).ToString());
                                     }
                                     else
                                     {
-                                        ldecWeight = Convert.ToDecimal(sheet.GetRow(rowno).GetCell(InputDestinationColumn).ToString());
+                                        ldecWeight = Convert.ToDecimal(sheet.GetRow(rowno).GetCell(InputWeightColumn).ToString());
                                     }
                                 }
                                 else// 只有一个重量
@@ -1781,7 +1778,7 @@ namespace PostAccountManagement
                                 string destination = "";
                                 // The destination is stored as province followed by the outlet in
                                 // parentheses. Cells "A" and "B" give "A(B)".
-                                destination = sheet.GetRow(rowno).GetCell(DestinationColumn).ToString() + "(" + sheet.GetRow(rowno).GetCell(outletCode).ToString() + ")";
+                                destination = sheet.GetRow(rowno).GetCell(DestinationColumn).ToString() + "(" + sheet.GetRow(rowno).GetCell(OutletColumn).ToString() + ")";
                                 this.dataGV_DataInput.Rows.Add(sheet.GetRow(rowno).GetCell(PostNoColumn).ToString(),
                                                                 Convert.ToDecimal(sheet.GetRow(rowno).GetCell(PostWeightColumn).ToString()),
                                                                 "",
