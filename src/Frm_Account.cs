@@ -306,40 +306,40 @@ namespace PostAccountManagement
             {
                 int nRowIndex;
                 int nColIndex;
-                HSSFWorkbook HSSFWorkbook1 = new HSSFWorkbook();
-                ISheet Sheet1 = HSSFWorkbook1.CreateSheet("Sheet 1");
+                HSSFWorkbook book = new HSSFWorkbook();
+                ISheet sheet = book.CreateSheet("Sheet 1");
                 //定义单元格样式
-                ICellStyle cellStyleLeft = HSSFWorkbook1.CreateCellStyle();
+                ICellStyle cellStyleBody = book.CreateCellStyle();
                 //设置单元格内容的方向
-                cellStyleLeft.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
-                cellStyleLeft.VerticalAlignment = VerticalAlignment.Center;
+                cellStyleBody.Alignment = NPOI.SS.UserModel.HorizontalAlignment.Center;
+                cellStyleBody.VerticalAlignment = VerticalAlignment.Center;
                 //设置样式(四边框都是黑线)
-                cellStyleLeft.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
-                cellStyleLeft.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
-                cellStyleLeft.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
-                cellStyleLeft.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
-                cellStyleLeft.TopBorderColor = HSSFColor.Black.Index;
-                cellStyleLeft.LeftBorderColor = HSSFColor.Black.Index;
-                cellStyleLeft.RightBorderColor = HSSFColor.Black.Index;
-                cellStyleLeft.BottomBorderColor = HSSFColor.Black.Index;
-                IFont Font1 = HSSFWorkbook1.CreateFont();
-                Font1.FontHeightInPoints = 12;//设置字体大小
-                Font1.FontName = "宋体";
-                cellStyleLeft.SetFont(Font1);//将定义的样式加入到WorkBook中
+                cellStyleBody.BorderBottom = NPOI.SS.UserModel.BorderStyle.Thin;
+                cellStyleBody.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
+                cellStyleBody.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
+                cellStyleBody.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
+                cellStyleBody.TopBorderColor = HSSFColor.Black.Index;
+                cellStyleBody.LeftBorderColor = HSSFColor.Black.Index;
+                cellStyleBody.RightBorderColor = HSSFColor.Black.Index;
+                cellStyleBody.BottomBorderColor = HSSFColor.Black.Index;
+                IFont font = book.CreateFont();
+                font.FontHeightInPoints = 12;//设置字体大小
+                font.FontName = "宋体";
+                cellStyleBody.SetFont(font);//将定义的样式加入到WorkBook中
                 //设置Sheet默认的行宽
-                Sheet1.DefaultColumnWidth = 10;
+                sheet.DefaultColumnWidth = 10;
                 //创建单元格
-                ICellStyle cellStyleTitle = HSSFWorkbook1.CreateCellStyle();
-                IFont Font2 = HSSFWorkbook1.CreateFont();
-                Font2.FontHeightInPoints = 14;//设置字体大小
-                Font2.FontName = "黑体";
+                ICellStyle cellStyleTitle = book.CreateCellStyle();
+                IFont titleFont = book.CreateFont();
+                titleFont.FontHeightInPoints = 14;//设置字体大小
+                titleFont.FontName = "黑体";
                 // Copies the borders and alignment of the data style, then replaces the font and
                 // adds a solid fill.
-                cellStyleTitle.CloneStyleFrom(cellStyleLeft);
-                cellStyleTitle.SetFont(Font2);
-                cellStyleTitle.FillForegroundColor = 55;
+                cellStyleTitle.CloneStyleFrom(cellStyleBody);
+                cellStyleTitle.SetFont(titleFont);
+                cellStyleTitle.FillForegroundColor = HSSFColor.Grey40Percent.Index;
                 cellStyleTitle.FillPattern = FillPattern.SolidForeground ;
-                IRow Row = Sheet1.CreateRow(0);
+                IRow Row = sheet.CreateRow(0);
                 ICell Cell;
                 // Column 0 holds the sequence number, so every grid column is shifted right by
                 // one. Row 0 is the header, rows 1..N hold data, and row N+1 holds the totals.
@@ -355,15 +355,15 @@ namespace PostAccountManagement
                 }
                 for (nRowIndex = 0; nRowIndex < dataGV_Account.Rows.Count; nRowIndex++)
                 {
-                    Row = Sheet1.CreateRow(nRowIndex + 1);
+                    Row = sheet.CreateRow(nRowIndex + 1);
                     //第一列填充序号
                     Cell = Row.CreateCell(0);
                     Cell.SetCellValue(nRowIndex + 1);
-                    Cell.CellStyle = cellStyleLeft;
+                    Cell.CellStyle = cellStyleBody;
                     for (nColIndex = 0; nColIndex < dataGV_Account.Columns.Count; nColIndex++)
                     {
                         Cell = Row.CreateCell(nColIndex + 1);
-                        Cell.CellStyle = cellStyleLeft;
+                        Cell.CellStyle = cellStyleBody;
                         // A null cell (or a NULL from the database) is left as an empty but bordered cell.
                         if (dataGV_Account[nColIndex, nRowIndex].Value != null && dataGV_Account[nColIndex, nRowIndex].Value != DBNull.Value)
                         {
@@ -382,7 +382,7 @@ namespace PostAccountManagement
                     }
                 }
                 nRowIndex = dataGV_Account.Rows.Count;
-                Row = Sheet1.CreateRow(nRowIndex + 1);
+                Row = sheet.CreateRow(nRowIndex + 1);
                 Cell = Row.CreateCell(0);
                 Cell.CellStyle = cellStyleTitle;
                 for (nColIndex = 0; nColIndex < dataGV_Account.Columns.Count; nColIndex++)
@@ -397,7 +397,7 @@ namespace PostAccountManagement
                     {
                         case "单号":
                             Cell.SetCellValue("合计");
-                            Sheet1.SetColumnWidth(nColIndex + 1, 20 * 256);
+                            sheet.SetColumnWidth(nColIndex + 1, 20 * 256);
                             break;
                         case "重量":
                             Cell.SetCellValue(Convert.ToDouble(dmlTotalWeight));
@@ -418,23 +418,23 @@ namespace PostAccountManagement
                             Cell.SetCellValue(Convert.ToDouble(dmlTotalInvoice));
                             break;
                         case "发件时间":
-                            Sheet1.SetColumnWidth(nColIndex + 1, 10 * 640);
+                            sheet.SetColumnWidth(nColIndex + 1, 10 * 640);
                             break;
                         case "客户名称":
-                            Sheet1.SetColumnWidth(nColIndex + 1, 12 * 320);
+                            sheet.SetColumnWidth(nColIndex + 1, 12 * 320);
                             break;
                         case "业务员":
-                            Sheet1.SetColumnWidth(nColIndex + 1, 12 * 320);
+                            sheet.SetColumnWidth(nColIndex + 1, 12 * 320);
                             break;
                         case "面单发放时间":
-                            Sheet1.SetColumnWidth(nColIndex + 1, 10 * 640);
+                            sheet.SetColumnWidth(nColIndex + 1, 10 * 640);
                             break;
                     }
                 }
                 // The workbook is written before the log insert. If logging fails, the file still
                 // exists but no prompt is shown.
                 NPOIFile = new FileStream(strFile, FileMode.Create);
-                HSSFWorkbook1.Write(NPOIFile);
+                book.Write(NPOIFile);
                 //记录操作日志
                 string strLog;
                 strLog = "NPOI导出账务信息!";

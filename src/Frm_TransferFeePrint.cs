@@ -7,13 +7,14 @@ using NPOI;
 using NPOI.HSSF;
 using NPOI.SS.UserModel;
 using NPOI.HSSF.UserModel;
+using NPOI.HSSF.Util;
 
 namespace PostAccountManagement
 {
     public partial class Frm_TransferFeePrint : Form
     {
         private decimal dmlTotalWeight;
-        private decimal dmlTransferFee;
+        private decimal dmlTotalTransferFee;
         public Frm_TransferFeePrint()
         {
             InitializeComponent();
@@ -27,10 +28,10 @@ namespace PostAccountManagement
         /// </summary>
         private void btn_Query_Click(object sender, EventArgs e)
         {
-            // The totals are fields because the export handlers print dmlTransferFee. They are
-            // reset so a new query does not add to the previous one.
+            // The totals are fields because the export handlers print dmlTotalTransferFee. They
+            // are reset so a new query does not add to the previous one.
             dmlTotalWeight = 0;
-            dmlTransferFee = 0;
+            dmlTotalTransferFee = 0;
 
             DataSet objDs = new DataSet();
             MySqlConnection conn = new MySqlConnection(Cls_Common.strConnection);
@@ -65,9 +66,9 @@ namespace PostAccountManagement
                     // Cells are looked up by the SQL aliases 重量 and 中转费. A NULL weight or fee
                     // counts as 0.
                     dmlTotalWeight += Cls_Common.DBValueToDecimal(row.Cells["重量"].Value);
-                    dmlTransferFee += Cls_Common.DBValueToDecimal(row.Cells["中转费"].Value);
+                    dmlTotalTransferFee += Cls_Common.DBValueToDecimal(row.Cells["中转费"].Value);
                 }
-                lb_TotalTransferFee.Text = dmlTransferFee.ToString();
+                lb_TotalTransferFee.Text = dmlTotalTransferFee.ToString();
                 lb_TotalWeight.Text = dmlTotalWeight.ToString();
 
                 string strLogContent = "查询" + dateTP_Date.Value.Date.ToShortDateString() + "的中转费！";
@@ -84,9 +85,9 @@ namespace PostAccountManagement
                 cmd.Parameters.Add("?OptContent", strLogContent);
                 cmd.ExecuteNonQuery();
             }
-            catch (MySqlException MySql)
+            catch (MySqlException mye)
             {
-                MessageBox.Show("忽略警告：03001S\n" + MySql.ToString(), "提示");
+                MessageBox.Show("忽略警告：03001S\n" + mye.ToString(), "提示");
             }
             catch (Exception ex)
             {
@@ -168,10 +169,10 @@ namespace PostAccountManagement
                 style.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
                 style.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
                 style.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
-                style.TopBorderColor = 8;//黑色
-                style.LeftBorderColor = 8;//黑色
-                style.RightBorderColor = 8;//黑色
-                style.BottomBorderColor = 8;//黑色
+                style.TopBorderColor = HSSFColor.Black.Index;
+                style.LeftBorderColor = HSSFColor.Black.Index;
+                style.RightBorderColor = HSSFColor.Black.Index;
+                style.BottomBorderColor = HSSFColor.Black.Index;
                 // 格式字体
                 NPOI.SS.UserModel.IFont font = book.CreateFont();
                 font.FontHeightInPoints = 12;
@@ -194,7 +195,7 @@ namespace PostAccountManagement
                 // font; the same holds for titleStyle2.
                 titleStyle1.SetFont(titleFont1);
 
-                titleStyle1.FillForegroundColor = 55;//40%灰色
+                titleStyle1.FillForegroundColor = HSSFColor.Grey40Percent.Index;
                 titleStyle1.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
 
                 // 标题行2
@@ -204,7 +205,7 @@ namespace PostAccountManagement
                 titleFont2.FontName = "黑体";
                 titleStyle2.CloneStyleFrom(style);
                 titleStyle2.SetFont(titleFont2);
-                titleStyle2.FillForegroundColor = 22;//25%灰色
+                titleStyle2.FillForegroundColor = HSSFColor.Grey25Percent.Index;
                 titleStyle2.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
 
                 // 第1行
@@ -275,9 +276,9 @@ namespace PostAccountManagement
                 }
                 sheet.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(intRow + 2, intRow + 2, 0, dataGV_TransferFee.Columns.Count));
                 cell = row.GetCell(0);
-                // The total comes from dmlTransferFee as summed by the last query, not from the
-                // cells written above.
-                cell.SetCellValue("中转费合计： " + dmlTransferFee + " 元");
+                // The total comes from dmlTotalTransferFee as summed by the last query, not from
+                // the cells written above.
+                cell.SetCellValue("中转费合计： " + dmlTotalTransferFee + " 元");
 
                 // 设置当前工作表默认列宽
                 sheet.DefaultColumnWidth = 15;
@@ -337,9 +338,9 @@ namespace PostAccountManagement
                     Cls_Common.GoToWebPage(newFileNamexls);
                 }
             }
-            catch (MySqlException MySql)
+            catch (MySqlException mye)
             {
-                MessageBox.Show("忽略警告：03004S\n" + MySql.ToString(), "提示");
+                MessageBox.Show("忽略警告：03004S\n" + mye.ToString(), "提示");
             }
             catch (Exception ex)
             {
@@ -404,10 +405,10 @@ namespace PostAccountManagement
                 style.BorderTop = NPOI.SS.UserModel.BorderStyle.Thin;
                 style.BorderLeft = NPOI.SS.UserModel.BorderStyle.Thin;
                 style.BorderRight = NPOI.SS.UserModel.BorderStyle.Thin;
-                style.TopBorderColor = 8;//黑色
-                style.LeftBorderColor = 8;//黑色
-                style.RightBorderColor = 8;//黑色
-                style.BottomBorderColor = 8;//黑色
+                style.TopBorderColor = HSSFColor.Black.Index;
+                style.LeftBorderColor = HSSFColor.Black.Index;
+                style.RightBorderColor = HSSFColor.Black.Index;
+                style.BottomBorderColor = HSSFColor.Black.Index;
                 // 格式字体
                 NPOI.SS.UserModel.IFont font = book.CreateFont();
                 font.FontHeightInPoints = 12;
@@ -426,7 +427,7 @@ namespace PostAccountManagement
                 titleStyle1.CloneStyleFrom(style);
                 titleStyle1.SetFont(titleFont1);
 
-                titleStyle1.FillForegroundColor = 55;//40%灰色
+                titleStyle1.FillForegroundColor = HSSFColor.Grey40Percent.Index;
                 titleStyle1.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
                 
                 // 标题行2
@@ -437,7 +438,7 @@ namespace PostAccountManagement
                 titleStyle2.CloneStyleFrom(style);
                 titleStyle2.SetFont(titleFont2);
 
-                titleStyle2.FillForegroundColor = 22;//25%灰色
+                titleStyle2.FillForegroundColor = HSSFColor.Grey25Percent.Index;
                 titleStyle2.FillPattern = NPOI.SS.UserModel.FillPattern.SolidForeground;
 
                 // 第1行 此行写标题
@@ -578,7 +579,7 @@ namespace PostAccountManagement
                 sheet.AddMergedRegion(new NPOI.SS.Util.CellRangeAddress(iSplit + 2, iSplit + 2, 0, 2 * colCount + 2));
                 cell = row.GetCell(0);
                 
-                cell.SetCellValue("中转费合计： " + dmlTransferFee + " 元");
+                cell.SetCellValue("中转费合计： " + dmlTotalTransferFee + " 元");
                
                                                          
                 // 设置两边单号列和中间分割列的宽度
@@ -638,9 +639,9 @@ namespace PostAccountManagement
                     Cls_Common.GoToWebPage(newFileNamexls);
                 }
             }
-            catch (MySqlException MySql)
+            catch (MySqlException mye)
             {
-                MessageBox.Show("忽略警告：03004S\n" + MySql.ToString(), "提示");
+                MessageBox.Show("忽略警告：03004S\n" + mye.ToString(), "提示");
             }
             catch (Exception ex)
             {
