@@ -260,15 +260,13 @@ namespace PostAccountManagement
                 // 除了标准信息外的所有列都设置为不可编辑状态
                 foreach (DataGridViewColumn colPriceTable in this.dataGV_PriceTable.Columns)
                 {
-                    string strColPriceTable = colPriceTable.Name;
-
                     if (colPriceTable.Name != "首重标准"
                         && colPriceTable.Name != "半首重"
                         && colPriceTable.Name != "整首重"
                         && colPriceTable.Name != "半续重"
                         && colPriceTable.Name != "整续重")
                     {
-                        this.dataGV_PriceTable.Columns[strColPriceTable].ReadOnly = true;
+                        colPriceTable.ReadOnly = true;
                     }
                 }
 
@@ -302,8 +300,6 @@ namespace PostAccountManagement
                 // 除了标准信息外的所有列都设置为不可编辑状态
                 foreach (DataGridViewColumn colTransferFee in this.dataGV_TransferFee.Columns)
                 {
-                    string strColTransferFee = colTransferFee.Name;
-
                     if (colTransferFee.Name != "首重标准"
                         && colTransferFee.Name != "首重附加重量"
                         && colTransferFee.Name != "半首重"
@@ -311,7 +307,7 @@ namespace PostAccountManagement
                         && colTransferFee.Name != "半续重"
                         && colTransferFee.Name != "整续重")
                     {
-                        this.dataGV_TransferFee.Columns[strColTransferFee].ReadOnly = true;
+                        colTransferFee.ReadOnly = true;
                     }
                 }
 
