@@ -226,8 +226,7 @@ namespace PostAccountManagement
         //新建按钮事件
         private void btn_New_Click(object sender, System.EventArgs e)
         {
-            // Holds the SeqNo for the new row.
-            int nTemp = 0;
+            int nSeqNo = 0;
             // A name is required.
             if (tb_CustomerName.Text.Trim().Length == 0)
             {
@@ -265,7 +264,7 @@ namespace PostAccountManagement
                 cmd.Parameters.Add("?USERID", Cls_Common.strUserID);
                 // The new SeqNo is one more than the user's highest one, so it stays unique after
                 // a delete. For example, a highest SeqNo of 4 gives SeqNo 5.
-                nTemp = Convert.ToInt32(cmd.ExecuteScalar()) + 1;
+                nSeqNo = Convert.ToInt32(cmd.ExecuteScalar()) + 1;
                
                 cmd.CommandText = "INSERT INTO tb_customertable(UserID,CustomerName,SeqNo,"
                     + "ContactMan1,ContactMan2,PriceTableName,"
@@ -278,7 +277,7 @@ namespace PostAccountManagement
                 cmd.Parameters.Clear();
                 cmd.Parameters.Add("?USERID", Cls_Common.strUserID);
                 cmd.Parameters.Add("?CustomerName", tb_CustomerName.Text.Trim());
-                cmd.Parameters.Add("?SeqNo", nTemp.ToString());
+                cmd.Parameters.Add("?SeqNo", nSeqNo.ToString());
                 cmd.Parameters.Add("?ContactMan1", "111");
                 cmd.Parameters.Add("?ContactMan2", "222");
                 // If a list is empty, SelectedItem is null and ToString throws. That is reported
