@@ -117,7 +117,7 @@ namespace PostAccountManagement
             string strDestination = "";
             string strPriceRule = "";
             // Overwritten by the first row before any view row is added.
-            DateTime dmlStartDate = Convert.ToDateTime("2008-08-08 00:00:01");
+            DateTime dtStartDate = Convert.ToDateTime("2008-08-08 00:00:01");
 
             dataGV_StepPriceTableSave.Rows.Clear();
             dataGV_StepPriceTableView.Rows.Clear();
@@ -161,7 +161,7 @@ namespace PostAccountManagement
                                                             Convert.ToDecimal(dataSetQuery.Tables[0].Rows[i]["WeightTo"]),
                                                             Convert.ToDecimal(dataSetQuery.Tables[0].Rows[i]["StepWeight"]),
                                                             Convert.ToDecimal(dataSetQuery.Tables[0].Rows[i]["PriceFee"]));
-                        dmlStartDate = Convert.ToDateTime(dataSetQuery.Tables[0].Rows[i]["StartDate"]);
+                        dtStartDate = Convert.ToDateTime(dataSetQuery.Tables[0].Rows[i]["StartDate"]);
                         // A single-row result has to be added here, because the "last row" branch
                         // below sits inside the else and is never reached when i is 0.
                         if (dataSetQuery.Tables[0].Rows.Count == 1)
@@ -169,7 +169,7 @@ namespace PostAccountManagement
                             this.dataGV_StepPriceTableView.Rows.Add(nSeqNo,
                                               strDestination,
                                               strPriceRule,
-                                              dmlStartDate);
+                                              dtStartDate);
                         }
                     }
                     else
@@ -181,14 +181,14 @@ namespace PostAccountManagement
                                                                 Convert.ToDecimal(dataSetQuery.Tables[0].Rows[i]["WeightTo"]),
                                                                 Convert.ToDecimal(dataSetQuery.Tables[0].Rows[i]["StepWeight"]),
                                                                 Convert.ToDecimal(dataSetQuery.Tables[0].Rows[i]["PriceFee"]));
-                            dmlStartDate = Convert.ToDateTime(dataSetQuery.Tables[0].Rows[i]["StartDate"]);
+                            dtStartDate = Convert.ToDateTime(dataSetQuery.Tables[0].Rows[i]["StartDate"]);
                         }
                         else
                         {
                             this.dataGV_StepPriceTableView.Rows.Add(nSeqNo,
                                               strDestination,
                                               strPriceRule,
-                                              dmlStartDate);
+                                              dtStartDate);
                             nSeqNo = Convert.ToInt32(dataSetQuery.Tables[0].Rows[i]["SeqNo"]);
                             strDestination = Convert.ToString(dataSetQuery.Tables[0].Rows[i]["Destination"]);
                             strPriceRule = GetPriceRuleDescirbe(Convert.ToString(dataSetQuery.Tables[0].Rows[i]["PriceType"]),
@@ -196,7 +196,7 @@ namespace PostAccountManagement
                                                                 Convert.ToDecimal(dataSetQuery.Tables[0].Rows[i]["WeightTo"]),
                                                                 Convert.ToDecimal(dataSetQuery.Tables[0].Rows[i]["StepWeight"]),
                                                                 Convert.ToDecimal(dataSetQuery.Tables[0].Rows[i]["PriceFee"]));
-                            dmlStartDate = Convert.ToDateTime(dataSetQuery.Tables[0].Rows[i]["StartDate"]);
+                            dtStartDate = Convert.ToDateTime(dataSetQuery.Tables[0].Rows[i]["StartDate"]);
                         }
                         // The group still open at the end has no following row to trigger its
                         // flush, so it is added here.
@@ -205,7 +205,7 @@ namespace PostAccountManagement
                             this.dataGV_StepPriceTableView.Rows.Add(nSeqNo,
                                               strDestination,
                                               strPriceRule,
-                                              dmlStartDate);
+                                              dtStartDate);
                         }
                     }
                 }
