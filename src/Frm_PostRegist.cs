@@ -44,9 +44,9 @@ namespace PostAccountManagement
                 cmd.Parameters.Clear();
                 cmd.Parameters.Add("?USERID", Cls_Common.strUserID);
                 adpt.Fill(ds);
-                for (int rowcount = 0; rowcount < ds.Tables[0].Rows.Count; rowcount++)
+                for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
-                    cmb_Customer.Items.Add(ds.Tables[0].Rows[rowcount]["CustomerName"]);
+                    cmb_Customer.Items.Add(ds.Tables[0].Rows[i]["CustomerName"]);
                 }
                 // The blank entry is the default, so an untouched combo passes an empty name to
                 // the insert, the procedure message and the log.
@@ -64,9 +64,9 @@ namespace PostAccountManagement
                 cmd.Parameters.Clear();
                 cmd.Parameters.Add("?USERID", Cls_Common.strUserID);
                 adpt.Fill(ds);
-                for (int rowcount = 0; rowcount < ds.Tables[0].Rows.Count; rowcount++)
+                for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
-                    cmb_Salesman.Items.Add(ds.Tables[0].Rows[rowcount]["SalesmanName"]);
+                    cmb_Salesman.Items.Add(ds.Tables[0].Rows[i]["SalesmanName"]);
                 }
                 cmb_Salesman.Items.Insert(0, "");
                 cmb_Salesman.SelectedIndex = 0;
@@ -130,7 +130,7 @@ namespace PostAccountManagement
                     strTo = this.tb_PostNoTo.Text.Trim();
                     strCustomer = cmb_Customer.SelectedItem.ToString();
                     strSalesman = cmb_Salesman.SelectedItem.ToString();
-                    strRemarks = tb_Remarks.Text.ToString();
+                    strRemarks = tb_Remarks.Text;
                 });
                 #region 面单的统计
                 if (Regex.IsMatch(strFrom, @"^\d{12,13}$") == false || Regex.IsMatch(strTo, @"^\d{12,13}$") == false)
@@ -231,7 +231,7 @@ namespace PostAccountManagement
                 {
                     // Integer percent of numbers appended so far. With 250 numbers, the 50th
                     // reports 20 and the last reports 100.
-                    strMsg += nCnt.ToString() + Cls_Common.strFlag; ;
+                    strMsg += nCnt.ToString() + Cls_Common.strFlag;
                     ///进度控制
                     bkWorker.ReportProgress(Convert.ToInt32(((nCnt - nFrom + 1) * 100) / nCount));
                     ///进度控制
