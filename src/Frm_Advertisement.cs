@@ -67,11 +67,10 @@ namespace PostAccountManagement
                             //名称
                             lb_1.Text = dsAdvert.Tables[0].Rows[i]["名称"].ToString();
                             //图片
-                            Byte[] image = new Byte[0];
                             // A NULL picture cannot be cast to Byte[]. The resulting exception
                             // ends the loop, so rows after it are not shown and the 20001X message
                             // appears.
-                            image = (Byte[])dsAdvert.Tables[0].Rows[i]["图片"];
+                            Byte[] image = (Byte[])dsAdvert.Tables[0].Rows[i]["图片"];
                             MemoryStream MSMySQLImg = new MemoryStream(image);
                             picBox_1.Image = Image.FromStream(MSMySQLImg);
                             MSMySQLImg.Dispose();
@@ -84,8 +83,7 @@ namespace PostAccountManagement
                             //名称
                             lb_2.Text = dsAdvert.Tables[0].Rows[i]["名称"].ToString();
                             //图片
-                            Byte[] image = new Byte[0];
-                            image = (Byte[])dsAdvert.Tables[0].Rows[i]["图片"];
+                            Byte[] image = (Byte[])dsAdvert.Tables[0].Rows[i]["图片"];
                             MemoryStream MSMySQLImg = new MemoryStream(image);
                             picBox_2.Image = Image.FromStream(MSMySQLImg);
                             MSMySQLImg.Dispose();
@@ -98,8 +96,7 @@ namespace PostAccountManagement
                             //名称
                             lb_3.Text = dsAdvert.Tables[0].Rows[i]["名称"].ToString();
                             //图片
-                            Byte[] image = new Byte[0];
-                            image = (Byte[])dsAdvert.Tables[0].Rows[i]["图片"];
+                            Byte[] image = (Byte[])dsAdvert.Tables[0].Rows[i]["图片"];
                             MemoryStream MSMySQLImg = new MemoryStream(image);
                             picBox_3.Image = Image.FromStream(MSMySQLImg);
                             MSMySQLImg.Dispose();
@@ -112,8 +109,7 @@ namespace PostAccountManagement
                             //名称
                             lb_4.Text = dsAdvert.Tables[0].Rows[i]["名称"].ToString();
                             //图片
-                            Byte[] image = new Byte[0];
-                            image = (Byte[])dsAdvert.Tables[0].Rows[i]["图片"];
+                            Byte[] image = (Byte[])dsAdvert.Tables[0].Rows[i]["图片"];
                             MemoryStream MSMySQLImg = new MemoryStream(image);
                             picBox_4.Image = Image.FromStream(MSMySQLImg);
                             MSMySQLImg.Dispose();
@@ -126,8 +122,7 @@ namespace PostAccountManagement
                             //名称
                             lb_5.Text = dsAdvert.Tables[0].Rows[i]["名称"].ToString();
                             //图片
-                            Byte[] image = new Byte[0];
-                            image = (Byte[])dsAdvert.Tables[0].Rows[i]["图片"];
+                            Byte[] image = (Byte[])dsAdvert.Tables[0].Rows[i]["图片"];
                             MemoryStream MSMySQLImg = new MemoryStream(image);
                             picBox_5.Image = Image.FromStream(MSMySQLImg);
                             MSMySQLImg.Dispose();
@@ -140,8 +135,7 @@ namespace PostAccountManagement
                             //名称
                             lb_6.Text = dsAdvert.Tables[0].Rows[i]["名称"].ToString();
                             //图片
-                            Byte[] image = new Byte[0];
-                            image = (Byte[])dsAdvert.Tables[0].Rows[i]["图片"];
+                            Byte[] image = (Byte[])dsAdvert.Tables[0].Rows[i]["图片"];
                             MemoryStream MSMySQLImg = new MemoryStream(image);
                             picBox_6.Image = Image.FromStream(MSMySQLImg);
                             MSMySQLImg.Dispose();
