@@ -37,14 +37,14 @@ namespace PostAccountManagement
                 conn.Open();
                 MySqlCommand cmd = new MySqlCommand();
                 cmd.Connection = conn;
-                MySqlDataAdapter mySqlDataAdapter1 = new MySqlDataAdapter(cmd);
+                MySqlDataAdapter adapter = new MySqlDataAdapter(cmd);
 
                 // 客户档
                 cmb_Customer.Items.Clear();
                 cmd.CommandText = "SELECT distinct(CustomerName) FROM tb_customertable WHERE USERID=?USERID ORDER BY SeqNo";
                 cmd.Parameters.Clear();
                 cmd.Parameters.Add("?USERID", Cls_Common.strUserID);
-                mySqlDataAdapter1.Fill(ds);
+                adapter.Fill(ds);
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
                     cmb_Customer.Items.Add(ds.Tables[0].Rows[i]["CustomerName"]);
@@ -58,7 +58,7 @@ namespace PostAccountManagement
                 cmd.CommandText = @"SELECT distinct(SalesmanName) FROM tb_salesmantable WHERE USERID=?USERID ORDER BY SeqNo";
                 cmd.Parameters.Clear();
                 cmd.Parameters.Add("?USERID", Cls_Common.strUserID);
-                mySqlDataAdapter1.Fill(ds);
+                adapter.Fill(ds);
                 for (int i = 0; i < ds.Tables[0].Rows.Count; i++)
                 {
                     cmb_Salesman.Items.Add(ds.Tables[0].Rows[i]["SalesmanName"]);
