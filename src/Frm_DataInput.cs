@@ -975,8 +975,7 @@ namespace PostAccountManagement
                     {
                         strCustomer = Convert.ToString(dset.Tables[0].Rows[0]["CustomerName"]);
                         strSalesMan = Convert.ToString(dset.Tables[0].Rows[0]["Salesman"]);
-                        DateTime dtReleaseTime = Convert.ToDateTime(dset.Tables[0].Rows[0]["ReleaseTime"]);
-                        strReleaseTime = dtReleaseTime.ToString();
+                        strReleaseTime = Convert.ToDateTime(dset.Tables[0].Rows[0]["ReleaseTime"]).ToString();
                     }
                 }
                 catch (MySqlException mye)
@@ -1203,8 +1202,7 @@ namespace PostAccountManagement
                 while (i < dataGV_DataInput.Rows.Count)
                 {
                     // Only rows whose weight cell is the empty string are removed. Imported rows
-                    // hold a decimal, so only rows whose weight cell is the empty string are
-                    // removed.
+                    // hold a decimal, so they stay.
                     if (dataGV_DataInput.Rows[i].Cells["columnCompanyWeight"].Value.ToString() == "")
                     {
                         dataGV_DataInput.Rows.RemoveAt(i);
